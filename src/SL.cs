@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using MyFunctions;
+using static MiroMex.MyFunctions;
 
 /// <summary>
 /// Scans a board once and fills the per-ply piece lists in Gv; all working fields are static, so

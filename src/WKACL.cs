@@ -1,5 +1,5 @@
 using System;
-using MyFunctions;
+using static MiroMex.MyFunctions;
 using static System.Net.Mime.MediaTypeNames;
 
 /// <summary>

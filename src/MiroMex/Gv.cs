@@ -131,7 +131,7 @@ namespace MiroMex
 
 
 
-        public static int[] TestBoard = new int[65];
+        public static byte[] TestBoard = new byte[80];
 
         public static int The_Search;
         public static bool MatchFound;
@@ -280,7 +280,7 @@ namespace MiroMex
         public static Image[] BlackUniqueImages = new Image[55];
         public static string[] BlackImages = new string[55];
 
-        public static string[] WhiteUniqueImages = new string[55];
+        public static Image[] WhiteUniqueImages = new Image[55];
         public static string[] WhiteImages = new string[55];
 
         public static Color[] chessboardSquaresBGColor = new Color[65];
@@ -519,6 +519,98 @@ namespace MiroMex
         public static int kk;
 
         public static string Comment;
+
+        // Piece codes of the form board (bits 0-2 piece, bit 7 black) and the unmoved flag (bit 6).
+        public const int WhiteKingValue = 1;
+        public const int WhitePawnValue = 2;
+        public const int WhiteKnightValue = 3;
+        public const int WhiteBishopValue = 4;
+        public const int WhiteRookValue = 5;
+        public const int WhiteQueenValue = 6;
+        public const int BlackKingValue = 129;
+        public const int BlackPawnValue = 130;
+        public const int BlackKnightValue = 131;
+        public const int BlackBishopValue = 132;
+        public const int BlackRookValue = 133;
+        public const int BlackQueenValue = 134;
+        public const int FirstMoveFlag = 0x40;
+        public const int FirstDoubleMoveFlag = 0x40;
+
+        public static bool YesNoResult;
+        public static int[] saveChessPuzzle = new int[65];
+        public static bool whiteKeyMoveSelectedSquare;
+        public static bool KeyMoveIsInProgress;
+        public static string ReasonForInvalidMove;
+        public static string elapsedTime;
+
+        // Key move entered by the user (form squares 1..64) and what the board redraws read.
+        public static int selectedSquareKeyMove;
+        public static int destinationSquareKeyMove;
+        public static bool validKeyMoveSelectedSquare;
+        public static bool validKeyMoveDestinationSquare;
+        public static int WhitesSelectedSquareKeyMove;
+        public static int WhitesDestinationSquareKeyMove;
+        public static int WhiteFutureValueNewLoc;
+        public static int BlacksSelectedSquareKeyMove;
+
+        /// <summary>
+        /// Attack tables, [attacker's square, king's square] on the 80-square engine board.
+        /// </summary>
+        public static int[,] queenAttackTable = new int[80, 80];
+        public static int[,] rookAttackTable = new int[80, 80];
+        public static int[,] bishopAttackTable = new int[80, 80];
+        public static int[,] knightAttackTable = new int[80, 80];
+        public static int[,] kingAttackTable = new int[80, 80];
+        public static int[,] whitePawnAttackTable = new int[80, 80];
+        public static int[,] blackPawnAttackTable = new int[80, 80];
+
+        /// <summary>
+        /// Engine boards of 80 bytes: index 10*(rank-1) + (file-1); indexes x8 and x9 are padding.
+        /// </summary>
+        public static byte[] primaryBoard = new byte[80];
+        public static byte[] legalBoard = new byte[80];
+        public static byte[,] currentBoard = new byte[65, 80];
+        public static int[] OutOfBoundsTable = [0, 8, 9, 18, 19, 28, 29, 38, 39, 48, 49, 58, 59, 68, 69, 78, 79];
+
+        /// <summary>
+        /// IncrementSet[ply, piece 1..6, k]: [0] maximum slide, [1] number of directions, [k+1] k-th step.
+        /// </summary>
+        public static int[,,] IncrementSet = new int[65, 7, 12];
+        public static int[,,] WhitePawnPromoSet = new int[65, 8, 12];
+        public static int[,,] BlackPawnPromoSet = new int[65, 8, 12];
+        public static int[,] SetPPindexForWhite = new int[65, 8];
+        public static int[,] SetPPindexForBlack = new int[65, 8];
+        public static int currentFile;
+        public static bool enPassant;
+        public static int[] newPPvalue = new int[65];
+
+        public static int maxPly;
+        public static int EndOfIncSetBlackKing;
+        public static int[] whiteKingLocation = new int[65];
+        public static int[] blackKingLocation = new int[65];
+        public static int[] TotalWhiteCPonCurrBoard = new int[65];
+        public static int[] TotalBlackCPonCurrBoard = new int[65];
+        public static int[,] LocOfNextWhiteCPonCurrBoard = new int[65, 65];
+        public static int[,] ValueOfNextWhiteCPonCurrBoard = new int[65, 65];
+        public static int[,] LocOfNextBlackCPonCurrBoard = new int[65, 65];
+        public static int[,] ValueOfNextBlackCPonCurrBoard = new int[65, 65];
+        public static int[,] locationsOfCP = new int[65, 65];
+        public static int[] continueSlide = new int[65];
+        public static bool[] LegalMove = new bool[65];
+        public static bool[] pawnPromoOccured = new bool[65];
+        public static bool[] WhiteKingIsInCheck = new bool[65];
+        public static bool[] BlackKingIsInCheck = new bool[65];
+        public static bool[] BlackKingIsStillinCheck = new bool[65];
+        public static bool[] ckMateHasBeenFound = new bool[65];
+        public static bool[] BlackKingCurrentlyInCM = new bool[65];
+        public static bool[] BlackKingCurrentlyInSM = new bool[65];
+        public static int[] BlackKingIMcount = new int[65];
+        public static int[,] resultBlackKingMoveAtPlyIncrem = new int[65, 12];
+        public static int[,] StoreBlackKingCMAtPly = new int[65, 12];
+        public static int[,] StoreBlackKingSMAtPly = new int[65, 12];
+        public static int[] newLocationCP = new int[65];
+        public static int[] oldLocationCP = new int[65];
+        public static int[] currentValCP = new int[65];
 
     }
 }

@@ -1,4 +1,4 @@
-using MyFunctions;
+using static MiroMex.MyFunctions;
 
 namespace MiroMex
 {
