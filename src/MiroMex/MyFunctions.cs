@@ -3,7 +3,7 @@ namespace MiroMex
     /// <summary>
     /// Shared helpers of the search engines and the form.
     /// </summary>
-    public static class MyFunctions
+    public static partial class MyFunctions
     {
         /// <summary>
         /// Thrown when a walk along the engine board leaves the squares 0..77.
