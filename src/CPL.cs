@@ -36,7 +36,7 @@ public class CPL
     /// broken rule's text left in Gv.ScanCBerrorDescription. Checks run in a fixed order, so a
     /// board missing both kings reports only the black king.
     /// </summary>
-    public static bool ChessPieceLocations(byte []cBoard)
+    public static bool ChessPieceLocations(int []cBoard)
     {
         bool e=false;
         Ply=0;
