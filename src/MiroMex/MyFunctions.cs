@@ -245,5 +245,95 @@ namespace MiroMex
             Gv.WhiteSolutionCharString = "White's Key Move: " + MoveString(0);
             Gv.WhiteAddToSolutionCharString = "White to Mate in " + Gv.MateInX;
         }
+
+        /// <summary>
+        /// The square picked for the user's key move (Gv.selectedSquareKeyMove, 1..64) must hold a
+        /// White piece; it becomes the piece and square of the key move at ply 0.
+        /// </summary>
+        public static void ValidateKeyMoveSquareLocation()
+        {
+            int square = Gv.valueOfSquares[Gv.selectedSquareKeyMove];
+            Gv.validKeyMoveSelectedSquare = square != 0 && (square & 0x80) == 0;
+            if (!Gv.validKeyMoveSelectedSquare)
+            {
+                Gv.ReasonForInvalidMove = square == 0 ? "Reason: The selected square is empty." : "Reason: The selected chess piece is not White.";
+                return;
+            }
+
+            Gv.currentPly = 0;
+            Gv.LocOfCP[0] = EngineSquare(Gv.selectedSquareKeyMove);
+            Gv.ValueOfCP[0] = square & 7;
+        }
+
+        /// <summary>
+        /// The square picked as the key move's destination (Gv.destinationSquareKeyMove, 1..64) must
+        /// be reached by the piece along one of its steps with a free path, and the move must be
+        /// legal; the step and slide become the key move's at ply 0.
+        /// </summary>
+        public static void ValidateKeyDestinationSquareLocation()
+        {
+            int piece = Gv.ValueOfCP[0];
+            int from = Gv.LocOfCP[0];
+            int to = EngineSquare(Gv.destinationSquareKeyMove);
+            Gv.validKeyMoveDestinationSquare = false;
+            Gv.currentPly = 0;
+
+            for (int k = 1; k <= Gv.IncrementSet[0, piece, 1]; k++)
+            {
+                int step = Gv.IncrementSet[0, piece, k + 1];
+                for (int slide = 1; slide <= Gv.IncrementSet[0, piece, 0]; slide++)
+                {
+                    int square = from + step * slide;
+                    if (square < 0 || square > 77 || Array.IndexOf(Gv.OutOfBoundsTable, square) > 0) break;
+                    if (square != to) continue;
+
+                    for (int i = 1; i < slide; i++)
+                    {
+                        if (Gv.TestBoard[from + step * i] != 0)
+                        {
+                            Gv.ReasonForInvalidMove = $"Reason: White {PieceNames[piece]} tried to move through an occupied square.";
+                            return;
+                        }
+                    }
+
+                    Gv.newLocValue[0] = to;
+                    Gv.currentIncrem[0] = step;
+                    Gv.currentSlide[0] = slide;
+                    Gv.indexIncrem[0] = k;
+                    Gv.maxIncremCP[0] = Gv.IncrementSet[0, piece, 1];
+                    Gv.maxSlideCP[0] = Gv.IncrementSet[0, piece, 0];
+                    Gv.validKeyMoveDestinationSquare = LMforWhiteBR.TestForLegalMoveForWhiteBR(Gv.TestBoard);
+                    return;
+                }
+            }
+            Gv.ReasonForInvalidMove = $"Reason: White {PieceNames[piece]} cannot move to {SquareName(to)}.";
+        }
+
+        /// <summary>
+        /// Text of the user's key move (ply 0) and the squares and piece the board redraw shows.
+        /// </summary>
+        public static void KeyMoveFoundString()
+        {
+            Gv.WhiteSolutionCharString = "White's Key Move: " + MoveString(0);
+            Gv.WhiteAddToSolutionCharString = "Challenge: White to Mate in " + Gv.MateInX;
+            Gv.WhitesSelectedSquareKeyMove = FormSquare(Gv.LocOfCP[0]);
+            Gv.WhitesDestinationSquareKeyMove = FormSquare(Gv.newLocValue[0]);
+            Gv.WhiteFutureValueNewLoc = Gv.currentBoard[1, Gv.newLocValue[0]] & 7;
+        }
+
+        /// <summary>
+        /// Text of Black's reply (ply 1) that escapes the mate, and the squares and piece the board
+        /// redraw shows.
+        /// </summary>
+        public static void BlackResponseFoundString()
+        {
+            Gv.BlackSolutionCharString = "Black's Response: " + MoveString(1);
+            Gv.BlackAddToSolutionCharString = "No Mate in " + Gv.MateInX + " for White";
+            Gv.BlacksSelectedSquareKeyMove = FormSquare(Gv.LocOfCP[1]);
+            Gv.BlacksDestinationSquareKeyMove = FormSquare(Gv.newLocValue[1]);
+            Gv.BlackFutureValueNewLoc = Gv.TestBoard[Gv.newLocValue[1]] & 7;
+            Gv.BlackResponseKingsideCastle = Gv.ValueOfCP[1] == 1 && Gv.currentIncrem[1] == 2;
+            Gv.BlackResponseQueensideCastle = Gv.ValueOfCP[1] == 1 && Gv.currentIncrem[1] == -2;
+        }
     }
 }
