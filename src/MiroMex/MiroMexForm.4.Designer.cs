@@ -58,7 +58,7 @@ namespace MiroMex
 			// 'BlackPawn
 			//___
 			this.BlackPawn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(105)))), ((int)(((byte)(30)))));
-			this.BlackPawn.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.BlackPawn.InitialImage = global::MiroMex.Properties.Resources.BlackPawn; this.BlackPawn.Location = new System.Drawing.Point(657, 511);
+			this.BlackPawn.BorderStyle = BorderStyle.FixedSingle; this.BlackPawn.InitialImage = global::MiroMex.Properties.Resources.BlackPawn; this.BlackPawn.Location = new System.Drawing.Point(657, 511);
 			this.BlackPawn.Margin = new System.Windows.Forms.Padding(0); this.BlackPawn.MaximumSize = new System.Drawing.Size(54, 54); this.BlackPawn.MinimumSize = new System.Drawing.Size(54, 54);
 			this.BlackPawn.Name = "BlackPawn"; this.BlackPawn.Size = new System.Drawing.Size(54, 54); this.BlackPawn.SizeMode = PictureBoxSizeMode.StretchImage; this.BlackPawn.TabIndex = 178;
 			this.BlackPawn.TabStop = false; this.BlackPawn.Click += BlackPawn_Click; this.BlackPawn.Paint += BlackPawn_Paint;
@@ -66,7 +66,7 @@ namespace MiroMex
 			// 'BlackKnight
 			//___
 			this.BlackKnight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(105)))), ((int)(((byte)(30)))));
-			this.BlackKnight.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.BlackKnight.Location = new System.Drawing.Point(657, 442); this.BlackKnight.Margin = new System.Windows.Forms.Padding(0);
+			this.BlackKnight.BorderStyle = BorderStyle.FixedSingle; this.BlackKnight.Location = new System.Drawing.Point(657, 442); this.BlackKnight.Margin = new System.Windows.Forms.Padding(0);
 			this.BlackKnight.MaximumSize = new System.Drawing.Size(54, 54); this.BlackKnight.MinimumSize = new System.Drawing.Size(54, 54); this.BlackKnight.Name = "BlackKnight";
 			this.BlackKnight.Size = new System.Drawing.Size(54, 54); this.BlackKnight.SizeMode = PictureBoxSizeMode.StretchImage; this.BlackKnight.TabIndex = 177; this.BlackKnight.TabStop = false;
 			this.BlackKnight.Click += BlackKnight_Click; this.BlackKnight.Paint += BlackKnight_Paint;
@@ -74,7 +74,7 @@ namespace MiroMex
 			// 'BlackBishop
 			//___
 			this.BlackBishop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(105)))), ((int)(((byte)(30)))));
-			this.BlackBishop.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.BlackBishop.Location = new System.Drawing.Point(657, 373); this.BlackBishop.Margin = new System.Windows.Forms.Padding(0);
+			this.BlackBishop.BorderStyle = BorderStyle.FixedSingle; this.BlackBishop.Location = new System.Drawing.Point(657, 373); this.BlackBishop.Margin = new System.Windows.Forms.Padding(0);
 			this.BlackBishop.MaximumSize = new System.Drawing.Size(54, 54); this.BlackBishop.MinimumSize = new System.Drawing.Size(54, 54); this.BlackBishop.Name = "BlackBishop";
 			this.BlackBishop.Size = new System.Drawing.Size(54, 54); this.BlackBishop.SizeMode = PictureBoxSizeMode.StretchImage; this.BlackBishop.TabIndex = 176; this.BlackBishop.TabStop = false;
 			this.BlackBishop.Click += BlackBishop_Click; this.BlackBishop.Paint += BlackBishop_Paint;
@@ -82,7 +82,7 @@ namespace MiroMex
 			// 'BlackRook
 			//___
 			this.BlackRook.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(105)))), ((int)(((byte)(30)))));
-			this.BlackRook.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.BlackRook.Location = new System.Drawing.Point(657, 303); this.BlackRook.Margin = new System.Windows.Forms.Padding(0);
+			this.BlackRook.BorderStyle = BorderStyle.FixedSingle; this.BlackRook.Location = new System.Drawing.Point(657, 303); this.BlackRook.Margin = new System.Windows.Forms.Padding(0);
 			this.BlackRook.MaximumSize = new System.Drawing.Size(54, 54); this.BlackRook.MinimumSize = new System.Drawing.Size(54, 54); this.BlackRook.Name = "BlackRook";
 			this.BlackRook.Size = new System.Drawing.Size(54, 54); this.BlackRook.SizeMode = PictureBoxSizeMode.StretchImage; this.BlackRook.TabIndex = 175; this.BlackRook.TabStop = false;
 			this.BlackRook.Click += BlackRook_Click; this.BlackRook.Paint += BlackRook_Paint;
@@ -90,7 +90,7 @@ namespace MiroMex
 			// 'BlackQueen
 			//___
 			this.BlackQueen.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(105)))), ((int)(((byte)(30)))));
-			this.BlackQueen.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.BlackQueen.Location = new System.Drawing.Point(657, 230); this.BlackQueen.Margin = new System.Windows.Forms.Padding(0);
+			this.BlackQueen.BorderStyle = BorderStyle.FixedSingle; this.BlackQueen.Location = new System.Drawing.Point(657, 230); this.BlackQueen.Margin = new System.Windows.Forms.Padding(0);
 			this.BlackQueen.MaximumSize = new System.Drawing.Size(54, 54); this.BlackQueen.MinimumSize = new System.Drawing.Size(54, 54); this.BlackQueen.Name = "BlackQueen";
 			this.BlackQueen.Size = new System.Drawing.Size(54, 54); this.BlackQueen.SizeMode = PictureBoxSizeMode.StretchImage; this.BlackQueen.TabIndex = 174; this.BlackQueen.TabStop = false;
 			this.BlackQueen.Click += BlackQueen_Click; this.BlackQueen.Paint += BlackQueen_Paint;
@@ -98,7 +98,7 @@ namespace MiroMex
 			// 'BlackKing
 			//___
 			this.BlackKing.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(105)))), ((int)(((byte)(30)))));
-			this.BlackKing.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.BlackKing.Location = new System.Drawing.Point(657, 161); this.BlackKing.Margin = new System.Windows.Forms.Padding(0);
+			this.BlackKing.BorderStyle = BorderStyle.FixedSingle; this.BlackKing.Location = new System.Drawing.Point(657, 161); this.BlackKing.Margin = new System.Windows.Forms.Padding(0);
 			this.BlackKing.MaximumSize = new System.Drawing.Size(54, 54); this.BlackKing.MinimumSize = new System.Drawing.Size(54, 54); this.BlackKing.Name = "BlackKing";
 			this.BlackKing.Size = new System.Drawing.Size(54, 54); this.BlackKing.SizeMode = PictureBoxSizeMode.StretchImage; this.BlackKing.TabIndex = 173; this.BlackKing.TabStop = false;
 			this.BlackKing.Click += BlackKing_Click; this.BlackKing.Paint += BlackKing_Paint;
@@ -106,7 +106,7 @@ namespace MiroMex
 			// 'WhitePawn
 			//___
 			this.WhitePawn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(235)))), ((int)(((byte)(215)))));
-			this.WhitePawn.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.WhitePawn.Location = new System.Drawing.Point(567, 511); this.WhitePawn.Margin = new System.Windows.Forms.Padding(0);
+			this.WhitePawn.BorderStyle = BorderStyle.FixedSingle; this.WhitePawn.Location = new System.Drawing.Point(567, 511); this.WhitePawn.Margin = new System.Windows.Forms.Padding(0);
 			this.WhitePawn.MaximumSize = new System.Drawing.Size(54, 54); this.WhitePawn.MinimumSize = new System.Drawing.Size(54, 54); this.WhitePawn.Name = "WhitePawn";
 			this.WhitePawn.Size = new System.Drawing.Size(54, 54); this.WhitePawn.SizeMode = PictureBoxSizeMode.StretchImage; this.WhitePawn.TabIndex = 172; this.WhitePawn.TabStop = false;
 			this.WhitePawn.Click += WhitePawn_Click; this.WhitePawn.Paint += WhitePawn_Paint;
@@ -114,7 +114,7 @@ namespace MiroMex
 			// 'WhiteKnight
 			//___
 			this.WhiteKnight.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(235)))), ((int)(((byte)(215)))));
-			this.WhiteKnight.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.WhiteKnight.Location = new System.Drawing.Point(567, 442); this.WhiteKnight.Margin = new System.Windows.Forms.Padding(0);
+			this.WhiteKnight.BorderStyle = BorderStyle.FixedSingle; this.WhiteKnight.Location = new System.Drawing.Point(567, 442); this.WhiteKnight.Margin = new System.Windows.Forms.Padding(0);
 			this.WhiteKnight.MaximumSize = new System.Drawing.Size(54, 54); this.WhiteKnight.MinimumSize = new System.Drawing.Size(54, 54); this.WhiteKnight.Name = "WhiteKnight";
 			this.WhiteKnight.Size = new System.Drawing.Size(54, 54); this.WhiteKnight.SizeMode = PictureBoxSizeMode.StretchImage; this.WhiteKnight.TabIndex = 171; this.WhiteKnight.TabStop = false;
 			this.WhiteKnight.Click += WhiteKnight_Click; this.WhiteKnight.Paint += WhiteKnight_Paint;
@@ -122,7 +122,7 @@ namespace MiroMex
 			// 'WhiteBishop
 			//___
 			this.WhiteBishop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(235)))), ((int)(((byte)(215)))));
-			this.WhiteBishop.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.WhiteBishop.Location = new System.Drawing.Point(567, 373); this.WhiteBishop.Margin = new System.Windows.Forms.Padding(0);
+			this.WhiteBishop.BorderStyle = BorderStyle.FixedSingle; this.WhiteBishop.Location = new System.Drawing.Point(567, 373); this.WhiteBishop.Margin = new System.Windows.Forms.Padding(0);
 			this.WhiteBishop.MaximumSize = new System.Drawing.Size(54, 54); this.WhiteBishop.MinimumSize = new System.Drawing.Size(54, 54); this.WhiteBishop.Name = "WhiteBishop";
 			this.WhiteBishop.Size = new System.Drawing.Size(54, 54); this.WhiteBishop.SizeMode = PictureBoxSizeMode.StretchImage; this.WhiteBishop.TabIndex = 170; this.WhiteBishop.TabStop = false;
 			this.WhiteBishop.Click += WhiteBishop_Click; this.WhiteBishop.Paint += WhiteBishop_Paint;
@@ -130,7 +130,7 @@ namespace MiroMex
 			// 'WhiteRook
 			//___
 			this.WhiteRook.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(235)))), ((int)(((byte)(215)))));
-			this.WhiteRook.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.WhiteRook.Location = new System.Drawing.Point(567, 303); this.WhiteRook.Margin = new System.Windows.Forms.Padding(0);
+			this.WhiteRook.BorderStyle = BorderStyle.FixedSingle; this.WhiteRook.Location = new System.Drawing.Point(567, 303); this.WhiteRook.Margin = new System.Windows.Forms.Padding(0);
 			this.WhiteRook.MaximumSize = new System.Drawing.Size(54, 54); this.WhiteRook.MinimumSize = new System.Drawing.Size(54, 54); this.WhiteRook.Name = "WhiteRook";
 			this.WhiteRook.Size = new System.Drawing.Size(54, 54); this.WhiteRook.SizeMode = PictureBoxSizeMode.StretchImage; this.WhiteRook.TabIndex = 169; this.WhiteRook.TabStop = false;
 			this.WhiteRook.Click += WhiteRook_Click; this.WhiteRook.Paint += WhiteRook_Paint;
@@ -138,7 +138,7 @@ namespace MiroMex
 			// 'WhiteQueen
 			//___
 			this.WhiteQueen.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(235)))), ((int)(((byte)(215)))));
-			this.WhiteQueen.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.WhiteQueen.Location = new System.Drawing.Point(567, 230); this.WhiteQueen.Margin = new System.Windows.Forms.Padding(0);
+			this.WhiteQueen.BorderStyle = BorderStyle.FixedSingle; this.WhiteQueen.Location = new System.Drawing.Point(567, 230); this.WhiteQueen.Margin = new System.Windows.Forms.Padding(0);
 			this.WhiteQueen.MaximumSize = new System.Drawing.Size(54, 54); this.WhiteQueen.MinimumSize = new System.Drawing.Size(54, 54); this.WhiteQueen.Name = "WhiteQueen";
 			this.WhiteQueen.Size = new System.Drawing.Size(54, 54); this.WhiteQueen.SizeMode = PictureBoxSizeMode.StretchImage; this.WhiteQueen.TabIndex = 168; this.WhiteQueen.TabStop = false;
 			this.WhiteQueen.Click += WhiteQueen_Click; this.WhiteQueen.Paint += WhiteQueen_Paint;
@@ -146,7 +146,7 @@ namespace MiroMex
 			// 'WhiteKing
 			//___
 			this.WhiteKing.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(235)))), ((int)(((byte)(215)))));
-			this.WhiteKing.BorderStyle = PictureBoxBorderStyle.FixedSingle; this.WhiteKing.Location = new System.Drawing.Point(567, 161); this.WhiteKing.Margin = new System.Windows.Forms.Padding(0);
+			this.WhiteKing.BorderStyle = BorderStyle.FixedSingle; this.WhiteKing.Location = new System.Drawing.Point(567, 161); this.WhiteKing.Margin = new System.Windows.Forms.Padding(0);
 			this.WhiteKing.MaximumSize = new System.Drawing.Size(54, 54); this.WhiteKing.MinimumSize = new System.Drawing.Size(54, 54); this.WhiteKing.Name = "WhiteKing";
 			this.WhiteKing.Size = new System.Drawing.Size(54, 54); this.WhiteKing.SizeMode = PictureBoxSizeMode.StretchImage; this.WhiteKing.TabIndex = 167; this.WhiteKing.TabStop = false;
 			this.WhiteKing.Click += WhiteKing_Click; this.WhiteKing.Paint += WhiteKing_Paint;

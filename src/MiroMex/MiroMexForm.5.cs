@@ -633,6 +633,9 @@ public partial class MiroMexForm : Form
     /// </summary>
     private void WhiteKing_Paint(object sender, PaintEventArgs e) {
         if (imageUpdateAllowed) {
+            // Cleared at once: the dialogs below repaint the palette while the form is disabled
+            // (Mono), and such a repaint must not place a piece again.
+            imageUpdateAllowed = false;
             // In valueOfSquares, 1 stands for a white king. E1 may replace it with nbrSquares
             // below.
             Gv.valueOfSquares[seletedSquare] = 1;  // White King

@@ -325,6 +325,9 @@ namespace MiroMex
         {
             if (imageUpdateAllowed)
             {
+                // Cleared at once: the dialogs below repaint the palette while the form is disabled
+                // (Mono), and such a repaint must not place a piece again.
+                imageUpdateAllowed = false;
 
                 // This is written before the switch so every square gets the plain rook code. The
                 // A1 and H1 cases then overwrite it with the user's answer.

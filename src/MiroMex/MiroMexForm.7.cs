@@ -395,6 +395,9 @@ namespace MiroMex
         {
             if (imageUpdateAllowed)
             {
+                // Cleared at once: the dialogs below repaint the palette while the form is disabled
+                // (Mono), and such a repaint must not place a piece again.
+                imageUpdateAllowed = false;
                 // The value 2 is written first and then overwritten inside the switch. Rank 1 and
                 // rank 8 reset it to 0, and rank 2 replaces it with 0x42. Ranks 3–7 (17–56) keep
                 // 2.

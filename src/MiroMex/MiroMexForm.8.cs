@@ -18,6 +18,9 @@ namespace MiroMex
         {
             if (imageUpdateAllowed)
             {
+                // Cleared at once: the dialogs below repaint the palette while the form is disabled
+                // (Mono), and such a repaint must not place a piece again.
+                imageUpdateAllowed = false;
                 // Writes the plain black-king value before the switch, so every square has it;
                 // only the E8 branch may replace it after asking the user. With no matching case
                 // (e.g. 0), this value is still stored but no board image changes.
@@ -504,6 +507,9 @@ namespace MiroMex
         {
             if (imageUpdateAllowed)
             {
+                // Cleared at once: the dialogs below repaint the palette while the form is disabled
+                // (Mono), and such a repaint must not place a piece again.
+                imageUpdateAllowed = false;
                 // Plain rook value. A8 and H8 may replace it with 197 after the dialog.
                 Gv.valueOfSquares[seletedSquare] = 133;
                 BrasarelSolution.BackColor = Color.DeepSkyBlue;

@@ -647,6 +647,9 @@ namespace MiroMex
             // handlers.
             if (imageUpdateAllowed)
             {
+                // Cleared at once: the dialogs below repaint the palette while the form is disabled
+                // (Mono), and such a repaint must not place a piece again.
+                imageUpdateAllowed = false;
                 // Provisional model value. Cases 1..8 and 57..64 overwrite it with 0, and cases
                 // 49..56 overwrite it with 194. Any change to the switch must keep this overwrite
                 // order.

@@ -12,6 +12,610 @@ namespace MiroMex
     {
         #region  Click events for each square, button A goes on top number 2 goes on the left and for i mean like a2 means a,2 oops get it  
         /// <summary>
+        /// When button number A1 is clicked, chage the background colour from chocolate to springgreen, and back to chocolate when clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void A1_Click(object sender, EventArgs e)
+        {
+            // if white key move square flag and user background colour is chocolate
+            if (Gv.whiteKeyMoveSelectedSquare && A1.BackColor == Color.Chocolate)
+            {
+                // user chess piece visibliity is set to false
+                UserKeyMoveChessPiece.Visible = false;
+
+                // selected square set to 1 for validation
+                Gv.selectedSquareKeyMove = 1;
+                // The validation reads selectedSquareKeyMove, so it must be set before this call.
+                MyFunctions.ValidateKeyMoveSquareLocation();
+
+                // Both phase flags are cleared so the destination block below is skipped in this
+                // same click.
+                Gv.whiteKeyMoveDestinationSquare = false;
+                Gv.whiteKeyMoveSelectedSquare = false;
+                Gv.KeyMoveIsInProgress = true;
+                // Red marks an accepted origin, and the destination check accepts it too.
+                if (Gv.validKeyMoveSelectedSquare)
+                {
+                    A1.BackColor = Color.Red;
+                    SqUserKeyMovedToo.Visible = true;
+                }
+                else
+                {
+                    SqUserKeyMovedToo.Visible = false;
+                    // restore puzzle
+                    RestorePuzzle_Click(null, null);
+
+                }
+            }
+            // if white key move destination square flag is true
+            if (Gv.whiteKeyMoveDestinationSquare)
+            {
+                //  and user background colour is red or chocolate
+                if (A1.BackColor == Color.Chocolate || A1.BackColor == Color.Red)
+                {
+                    SqUserKeyMovedToo.Visible = false;
+
+                    // Square 1 is file A on rank 1, worked out as 1 + 8 × 0.
+                    Gv.destinationSquareKeyMove = 1;
+                    // update the array for new square
+                    Gv.newLocValue[Gv.currentPly] = Gv.destinationSquareKeyMove;
+                    // validate the square
+                    MyFunctions.ValidateKeyDestinationSquareLocation();
+
+                    // The move ends here, whether it is accepted or the puzzle is reset.
+                    Gv.whiteKeyMoveDestinationSquare = false;
+                    Gv.whiteKeyMoveSelectedSquare = false;
+                    if (Gv.validKeyMoveDestinationSquare)
+                    {
+                        ValidateKeyMove_Click(null, null);
+                        A1.BackColor = Color.DodgerBlue;
+                        // Returning here keeps the blue colour from being overwritten by the
+                        // toggle block.
+                        return;
+                    }
+                    else
+                    {
+                        RestorePuzzle_Click(null, null);
+                        // Returning here stops the toggle block from acting after the reset.
+                        return;
+                    }
+                }
+            }
+            // A1 toggles only when no other square is green, or when it is the square being
+            // toggled.
+            if (!imageUpdateAllowed || forceA1repaint || seletedSquare == 1)
+            {
+
+                seletedSquare = 1;
+                forceA1repaint = true;
+
+                if (insertImageA1)
+                {
+
+                    insertImageA1 = false;
+                }
+                else
+                {
+                    insertImageA1 = true;
+
+                    // This avoids the restore branch in A1_Paint when green is wanted.
+                    imageHasChanged = false;
+                }
+            }
+            // The colour change happens in A1_Paint.
+            A1.Invalidate();
+        }
+        /// <summary>
+        /// Turns A1 springgreen when asked, or back to chocolate when a piece was placed or it was clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void A1_Paint(object sender, PaintEventArgs e)
+        {
+            // Ordinary repaints leave A1's colour and the flags alone.
+            if (forceA1repaint)
+            {
+
+                // A changed image restores Chocolate and clears the toggle state.
+                if (imageHasChanged && A1.Image != null)
+                {
+                    A1.BackColor = Color.Chocolate;
+                    imageHasChanged = false;
+                    insertImageA1 = false;
+                    imageUpdateAllowed = false;
+                    forceA1repaint = false;
+                    return;
+
+                }
+                else
+                {
+                    // Restoring the base colour here also frees other squares to toggle.
+                    if (!insertImageA1)
+                    {
+
+                        A1.BackColor = Color.Chocolate;
+                        imageUpdateAllowed = false;
+                        forceA1repaint = false;
+                        return;
+
+                    }
+                    // The red colour is kept, and the next click is taken as the destination.
+                    if (Gv.KeyMoveIsInProgress)
+                    {
+                        Gv.whiteKeyMoveDestinationSquare = true;
+
+                        Gv.validKeyMoveDestinationSquare = true;
+
+                        imageUpdateAllowed = false;
+                        forceA1repaint = false;
+                        Gv.KeyMoveIsInProgress = false;
+                        return;
+                    }
+                    // A1 now holds the only highlight. imageUpdateAllowed stops other squares from
+                    // toggling.
+                    A1.BackColor = Color.SpringGreen;
+                    imageUpdateAllowed = true;
+                    insertImageA1 = true;
+                    forceA1repaint = false;
+
+                }
+            }
+        }
+        /// <summary>
+        /// When button number B1 is clicked, chage the background colour from papayawhip to springgreen, and back to papayawhip when clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void B1_Click(object sender, EventArgs e)
+        {
+            // if white key move square flag and user background colour is papayawhip
+            if (Gv.whiteKeyMoveSelectedSquare && B1.BackColor == Color.PapayaWhip)
+            {
+                // user chess piece visibliity is set to false
+                UserKeyMoveChessPiece.Visible = false;
+
+                // selected square set to 2 for validation
+                Gv.selectedSquareKeyMove = 2;
+                // The validation reads selectedSquareKeyMove, so it must be set before this call.
+                MyFunctions.ValidateKeyMoveSquareLocation();
+
+                // Both phase flags are cleared so the destination block below is skipped in this
+                // same click.
+                Gv.whiteKeyMoveDestinationSquare = false;
+                Gv.whiteKeyMoveSelectedSquare = false;
+                Gv.KeyMoveIsInProgress = true;
+                // Red marks an accepted origin, and the destination check accepts it too.
+                if (Gv.validKeyMoveSelectedSquare)
+                {
+                    B1.BackColor = Color.Red;
+                    SqUserKeyMovedToo.Visible = true;
+                }
+                else
+                {
+                    SqUserKeyMovedToo.Visible = false;
+                    // restore puzzle
+                    RestorePuzzle_Click(null, null);
+
+                }
+            }
+            // if white key move destination square flag is true
+            if (Gv.whiteKeyMoveDestinationSquare)
+            {
+                //  and user background colour is red or papayawhip
+                if (B1.BackColor == Color.PapayaWhip || B1.BackColor == Color.Red)
+                {
+                    SqUserKeyMovedToo.Visible = false;
+
+                    // Square 2 is file B on rank 1, worked out as 2 + 8 × 0.
+                    Gv.destinationSquareKeyMove = 2;
+                    // update the array for new square
+                    Gv.newLocValue[Gv.currentPly] = Gv.destinationSquareKeyMove;
+                    // validate the square
+                    MyFunctions.ValidateKeyDestinationSquareLocation();
+
+                    // The move ends here, whether it is accepted or the puzzle is reset.
+                    Gv.whiteKeyMoveDestinationSquare = false;
+                    Gv.whiteKeyMoveSelectedSquare = false;
+                    if (Gv.validKeyMoveDestinationSquare)
+                    {
+                        ValidateKeyMove_Click(null, null);
+                        B1.BackColor = Color.DodgerBlue;
+                        // Returning here keeps the blue colour from being overwritten by the
+                        // toggle block.
+                        return;
+                    }
+                    else
+                    {
+                        RestorePuzzle_Click(null, null);
+                        // Returning here stops the toggle block from acting after the reset.
+                        return;
+                    }
+                }
+            }
+            // B1 toggles only when no other square is green, or when it is the square being
+            // toggled.
+            if (!imageUpdateAllowed || forceB1repaint || seletedSquare == 2)
+            {
+
+                seletedSquare = 2;
+                forceB1repaint = true;
+
+                if (insertImageB1)
+                {
+
+                    insertImageB1 = false;
+                }
+                else
+                {
+                    insertImageB1 = true;
+
+                    // This avoids the restore branch in B1_Paint when green is wanted.
+                    imageHasChanged = false;
+                }
+            }
+            // The colour change happens in B1_Paint.
+            B1.Invalidate();
+        }
+        /// <summary>
+        /// Turns B1 springgreen when asked, or back to papayawhip when a piece was placed or it was clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void B1_Paint(object sender, PaintEventArgs e)
+        {
+            // Ordinary repaints leave B1's colour and the flags alone.
+            if (forceB1repaint)
+            {
+
+                // A changed image restores PapayaWhip and clears the toggle state.
+                if (imageHasChanged && B1.Image != null)
+                {
+                    B1.BackColor = Color.PapayaWhip;
+                    imageHasChanged = false;
+                    insertImageB1 = false;
+                    imageUpdateAllowed = false;
+                    forceB1repaint = false;
+                    return;
+
+                }
+                else
+                {
+                    // Restoring the base colour here also frees other squares to toggle.
+                    if (!insertImageB1)
+                    {
+
+                        B1.BackColor = Color.PapayaWhip;
+                        imageUpdateAllowed = false;
+                        forceB1repaint = false;
+                        return;
+
+                    }
+                    // The red colour is kept, and the next click is taken as the destination.
+                    if (Gv.KeyMoveIsInProgress)
+                    {
+                        Gv.whiteKeyMoveDestinationSquare = true;
+
+                        Gv.validKeyMoveDestinationSquare = true;
+
+                        imageUpdateAllowed = false;
+                        forceB1repaint = false;
+                        Gv.KeyMoveIsInProgress = false;
+                        return;
+                    }
+                    // B1 now holds the only highlight. imageUpdateAllowed stops other squares from
+                    // toggling.
+                    B1.BackColor = Color.SpringGreen;
+                    imageUpdateAllowed = true;
+                    insertImageB1 = true;
+                    forceB1repaint = false;
+
+                }
+            }
+        }
+        /// <summary>
+        /// When button number C1 is clicked, chage the background colour from chocolate to springgreen, and back to chocolate when clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void C1_Click(object sender, EventArgs e)
+        {
+            // if white key move square flag and user background colour is chocolate
+            if (Gv.whiteKeyMoveSelectedSquare && C1.BackColor == Color.Chocolate)
+            {
+                // user chess piece visibliity is set to false
+                UserKeyMoveChessPiece.Visible = false;
+
+                // selected square set to 3 for validation
+                Gv.selectedSquareKeyMove = 3;
+                // The validation reads selectedSquareKeyMove, so it must be set before this call.
+                MyFunctions.ValidateKeyMoveSquareLocation();
+
+                // Both phase flags are cleared so the destination block below is skipped in this
+                // same click.
+                Gv.whiteKeyMoveDestinationSquare = false;
+                Gv.whiteKeyMoveSelectedSquare = false;
+                Gv.KeyMoveIsInProgress = true;
+                // Red marks an accepted origin, and the destination check accepts it too.
+                if (Gv.validKeyMoveSelectedSquare)
+                {
+                    C1.BackColor = Color.Red;
+                    SqUserKeyMovedToo.Visible = true;
+                }
+                else
+                {
+                    SqUserKeyMovedToo.Visible = false;
+                    // restore puzzle
+                    RestorePuzzle_Click(null, null);
+
+                }
+            }
+            // if white key move destination square flag is true
+            if (Gv.whiteKeyMoveDestinationSquare)
+            {
+                //  and user background colour is red or chocolate
+                if (C1.BackColor == Color.Chocolate || C1.BackColor == Color.Red)
+                {
+                    SqUserKeyMovedToo.Visible = false;
+
+                    // Square 3 is file C on rank 1, worked out as 3 + 8 × 0.
+                    Gv.destinationSquareKeyMove = 3;
+                    // update the array for new square
+                    Gv.newLocValue[Gv.currentPly] = Gv.destinationSquareKeyMove;
+                    // validate the square
+                    MyFunctions.ValidateKeyDestinationSquareLocation();
+
+                    // The move ends here, whether it is accepted or the puzzle is reset.
+                    Gv.whiteKeyMoveDestinationSquare = false;
+                    Gv.whiteKeyMoveSelectedSquare = false;
+                    if (Gv.validKeyMoveDestinationSquare)
+                    {
+                        ValidateKeyMove_Click(null, null);
+                        C1.BackColor = Color.DodgerBlue;
+                        // Returning here keeps the blue colour from being overwritten by the
+                        // toggle block.
+                        return;
+                    }
+                    else
+                    {
+                        RestorePuzzle_Click(null, null);
+                        // Returning here stops the toggle block from acting after the reset.
+                        return;
+                    }
+                }
+            }
+            // C1 toggles only when no other square is green, or when it is the square being
+            // toggled.
+            if (!imageUpdateAllowed || forceC1repaint || seletedSquare == 3)
+            {
+
+                seletedSquare = 3;
+                forceC1repaint = true;
+
+                if (insertImageC1)
+                {
+
+                    insertImageC1 = false;
+                }
+                else
+                {
+                    insertImageC1 = true;
+
+                    // This avoids the restore branch in C1_Paint when green is wanted.
+                    imageHasChanged = false;
+                }
+            }
+            // The colour change happens in C1_Paint.
+            C1.Invalidate();
+        }
+        /// <summary>
+        /// Turns C1 springgreen when asked, or back to chocolate when a piece was placed or it was clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void C1_Paint(object sender, PaintEventArgs e)
+        {
+            // Ordinary repaints leave C1's colour and the flags alone.
+            if (forceC1repaint)
+            {
+
+                // A changed image restores Chocolate and clears the toggle state.
+                if (imageHasChanged && C1.Image != null)
+                {
+                    C1.BackColor = Color.Chocolate;
+                    imageHasChanged = false;
+                    insertImageC1 = false;
+                    imageUpdateAllowed = false;
+                    forceC1repaint = false;
+                    return;
+
+                }
+                else
+                {
+                    // Restoring the base colour here also frees other squares to toggle.
+                    if (!insertImageC1)
+                    {
+
+                        C1.BackColor = Color.Chocolate;
+                        imageUpdateAllowed = false;
+                        forceC1repaint = false;
+                        return;
+
+                    }
+                    // The red colour is kept, and the next click is taken as the destination.
+                    if (Gv.KeyMoveIsInProgress)
+                    {
+                        Gv.whiteKeyMoveDestinationSquare = true;
+
+                        Gv.validKeyMoveDestinationSquare = true;
+
+                        imageUpdateAllowed = false;
+                        forceC1repaint = false;
+                        Gv.KeyMoveIsInProgress = false;
+                        return;
+                    }
+                    // C1 now holds the only highlight. imageUpdateAllowed stops other squares from
+                    // toggling.
+                    C1.BackColor = Color.SpringGreen;
+                    imageUpdateAllowed = true;
+                    insertImageC1 = true;
+                    forceC1repaint = false;
+
+                }
+            }
+        }
+        /// <summary>
+        /// When button number D1 is clicked, chage the background colour from papayawhip to springgreen, and back to papayawhip when clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void D1_Click(object sender, EventArgs e)
+        {
+            // if white key move square flag and user background colour is papayawhip
+            if (Gv.whiteKeyMoveSelectedSquare && D1.BackColor == Color.PapayaWhip)
+            {
+                // user chess piece visibliity is set to false
+                UserKeyMoveChessPiece.Visible = false;
+
+                // selected square set to 4 for validation
+                Gv.selectedSquareKeyMove = 4;
+                // The validation reads selectedSquareKeyMove, so it must be set before this call.
+                MyFunctions.ValidateKeyMoveSquareLocation();
+
+                // Both phase flags are cleared so the destination block below is skipped in this
+                // same click.
+                Gv.whiteKeyMoveDestinationSquare = false;
+                Gv.whiteKeyMoveSelectedSquare = false;
+                Gv.KeyMoveIsInProgress = true;
+                // Red marks an accepted origin, and the destination check accepts it too.
+                if (Gv.validKeyMoveSelectedSquare)
+                {
+                    D1.BackColor = Color.Red;
+                    SqUserKeyMovedToo.Visible = true;
+                }
+                else
+                {
+                    SqUserKeyMovedToo.Visible = false;
+                    // restore puzzle
+                    RestorePuzzle_Click(null, null);
+
+                }
+            }
+            // if white key move destination square flag is true
+            if (Gv.whiteKeyMoveDestinationSquare)
+            {
+                //  and user background colour is red or papayawhip
+                if (D1.BackColor == Color.PapayaWhip || D1.BackColor == Color.Red)
+                {
+                    SqUserKeyMovedToo.Visible = false;
+
+                    // Square 4 is file D on rank 1, worked out as 4 + 8 × 0.
+                    Gv.destinationSquareKeyMove = 4;
+                    // update the array for new square
+                    Gv.newLocValue[Gv.currentPly] = Gv.destinationSquareKeyMove;
+                    // validate the square
+                    MyFunctions.ValidateKeyDestinationSquareLocation();
+
+                    // The move ends here, whether it is accepted or the puzzle is reset.
+                    Gv.whiteKeyMoveDestinationSquare = false;
+                    Gv.whiteKeyMoveSelectedSquare = false;
+                    if (Gv.validKeyMoveDestinationSquare)
+                    {
+                        ValidateKeyMove_Click(null, null);
+                        D1.BackColor = Color.DodgerBlue;
+                        // Returning here keeps the blue colour from being overwritten by the
+                        // toggle block.
+                        return;
+                    }
+                    else
+                    {
+                        RestorePuzzle_Click(null, null);
+                        // Returning here stops the toggle block from acting after the reset.
+                        return;
+                    }
+                }
+            }
+            // D1 toggles only when no other square is green, or when it is the square being
+            // toggled.
+            if (!imageUpdateAllowed || forceD1repaint || seletedSquare == 4)
+            {
+
+                seletedSquare = 4;
+                forceD1repaint = true;
+
+                if (insertImageD1)
+                {
+
+                    insertImageD1 = false;
+                }
+                else
+                {
+                    insertImageD1 = true;
+
+                    // This avoids the restore branch in D1_Paint when green is wanted.
+                    imageHasChanged = false;
+                }
+            }
+            // The colour change happens in D1_Paint.
+            D1.Invalidate();
+        }
+        /// <summary>
+        /// Turns D1 springgreen when asked, or back to papayawhip when a piece was placed or it was clicked again.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void D1_Paint(object sender, PaintEventArgs e)
+        {
+            // Ordinary repaints leave D1's colour and the flags alone.
+            if (forceD1repaint)
+            {
+
+                // A changed image restores PapayaWhip and clears the toggle state.
+                if (imageHasChanged && D1.Image != null)
+                {
+                    D1.BackColor = Color.PapayaWhip;
+                    imageHasChanged = false;
+                    insertImageD1 = false;
+                    imageUpdateAllowed = false;
+                    forceD1repaint = false;
+                    return;
+
+                }
+                else
+                {
+                    // Restoring the base colour here also frees other squares to toggle.
+                    if (!insertImageD1)
+                    {
+
+                        D1.BackColor = Color.PapayaWhip;
+                        imageUpdateAllowed = false;
+                        forceD1repaint = false;
+                        return;
+
+                    }
+                    // The red colour is kept, and the next click is taken as the destination.
+                    if (Gv.KeyMoveIsInProgress)
+                    {
+                        Gv.whiteKeyMoveDestinationSquare = true;
+
+                        Gv.validKeyMoveDestinationSquare = true;
+
+                        imageUpdateAllowed = false;
+                        forceD1repaint = false;
+                        Gv.KeyMoveIsInProgress = false;
+                        return;
+                    }
+                    // D1 now holds the only highlight. imageUpdateAllowed stops other squares from
+                    // toggling.
+                    D1.BackColor = Color.SpringGreen;
+                    imageUpdateAllowed = true;
+                    insertImageD1 = true;
+                    forceD1repaint = false;
+
+                }
+            }
+        }
+        /// <summary>
         /// When button number E1 is clicked, chage the background colour from chocolate to springgreen, if the button is not spring green, we change it to spring green and when it is spring 
         /// green we change it to chocolate. then we allow the image to be stored in the form
         /// </summary>

@@ -16,4 +16,16 @@ namespace MiroMex
             Application.Run(new MiroMexForm());
         }
     }
+
+    /// <summary>
+    /// Written here for net48, where it is not generated: the two settings it applies.
+    /// </summary>
+    static class ApplicationConfiguration
+    {
+        public static void Initialize()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+        }
+    }
 }
