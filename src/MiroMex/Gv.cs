@@ -101,13 +101,13 @@ namespace MiroMex
 
         /// <summary>
         /// SolveCP_Click counts this up from 1 to OriginalMateInX while the engine runs, so during
-        /// a search it holds the depth being tried. After a successful search it holds the depth
-        /// that mated. After a failed search it is reset to the user's choice.
+        /// a search it holds the depth being tried. Once the result is shown it is put back to the
+        /// user's choice.
         /// </summary>
         public static int MateInX;
         /// <summary>
         /// This is the mate depth the user asked for. It is the upper bound of the search loop and
-        /// is what MateInX is restored to when no solution is found.
+        /// is what MateInX is restored to after the search.
         /// </summary>
         public static int OriginalMateInX;
 

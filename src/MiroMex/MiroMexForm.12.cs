@@ -187,8 +187,8 @@ namespace MiroMex
                 case 55: G7.Image = null;
                     G7.BackColor = Gv.BackColorsMiroMexChessboardSquares[Gv.WhitesSelectedSquareKeyMove];
                     break;
-                case 56: H6.Image = null;
-                    H6.BackColor = Gv.BackColorsMiroMexChessboardSquares[Gv.WhitesSelectedSquareKeyMove];
+                case 56: H7.Image = null;
+                    H7.BackColor = Gv.BackColorsMiroMexChessboardSquares[Gv.WhitesSelectedSquareKeyMove];
                     break;
                 // Rank 8 starts at 57, which is 7 * 8 + 1. It ends at 64, the highest square
                 // number handled here.

@@ -301,8 +301,8 @@ namespace MiroMex
                     break;
 
                 case 56:
-                    H6.Image = null;
-                    H6.BackColor = Gv.BackColorsMiroMexChessboardSquares[Gv.BlacksSelectedSquareKeyMove];
+                    H7.Image = null;
+                    H7.BackColor = Gv.BackColorsMiroMexChessboardSquares[Gv.BlacksSelectedSquareKeyMove];
                     break;
 
                 // Case 57 starts the last rank: (57 - 1) / 8 + 1 = 8 and (57 - 1) % 8 = 0, giving

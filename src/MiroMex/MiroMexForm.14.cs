@@ -412,6 +412,8 @@ namespace MiroMex
                  LeftArrow.Text = "ᐊ";
                  LeftArrow.Visible = true;
                }
+               // The next search goes as deep as the Mate button shows.
+               Gv.MateInX = Gv.OriginalMateInX;
             }
         }
         /// <summary>
@@ -497,6 +499,10 @@ namespace MiroMex
             Gv.BRcountLocOfCP = Gv.countLocOfCP[Gv.currentPly];
             Gv.BRmaxLocOfCP = Gv.maxLocOfCP[Gv.currentPly];
             Gv.BRindexIncrem = Gv.indexIncrem[Gv.currentPly];
+
+            // A pawn reaching the last rank asks which piece it becomes (Gv.newPPvalue).
+            if (Gv.ValueOfCP[Gv.currentPly] == Gv.WhitePawnValue && Gv.newLocValue[Gv.currentPly] > 69)
+                new PawnPromotion().ShowDialog();
 
             //****************************************************************************************
             MiroMex_BR_Engine.MiroMexBREngine();

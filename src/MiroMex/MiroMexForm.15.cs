@@ -83,6 +83,14 @@ namespace MiroMex
             Gv.MBLocX = screenPoint.X;
             Gv.MBLocY = screenPoint.Y;
 
+            // The moved pieces of a key move and Black's response are drawn with these, by piece value.
+            PictureBox[] white = [WhiteKing, WhitePawn, WhiteKnight, WhiteBishop, WhiteRook, WhiteQueen], black = [BlackKing, BlackPawn, BlackKnight, BlackBishop, BlackRook, BlackQueen];
+            for (int value = 1; value <= 6; value++)
+            {
+                Gv.WhiteUniqueImages[value] = white[value - 1].Image;
+                Gv.BlackUniqueImages[value] = black[value - 1].Image;
+            }
+
             // Default Solve Buttons to close state.
             SavePuzzle.BackColor = Color.Red;
             RestorePuzzle.BackColor = Color.Red;

@@ -6,8 +6,17 @@ namespace MiroMex {
     partial class MiroMexForm {
         private void RestorePuzzle_Click(object? sender, EventArgs e) {
             // restores the original chess puzzle after scanning and solving it
-            if (RestorePuzzle.BackColor == Color.Red) { // red color indicates that the Solve button is disabled
+            if (RestorePuzzle.BackColor == Color.Red && sender != null) { // red color indicates that the button is disabled; a square handler's call (sender null) goes on
                 return;
+            }
+
+            // A square handler restores the puzzle after an invalid key-move pick: say why, and end the pick.
+            if (sender == null && Gv.UserChallenged) {
+                MessageBeep(0x30);
+                ReasonMsg reason = new ReasonMsg { StartPosition = FormStartPosition.Manual, Location = new Point(Gv.MBLocX - 46, Gv.MBLocY + 94) };
+                reason.ReasonText.Text = Gv.ReasonForInvalidMove;
+                reason.ShowDialog();
+                Gv.KeyMoveIsInProgress = false;
             }
 
             Gv.LockOutMateInX = false;

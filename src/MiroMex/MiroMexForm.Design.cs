@@ -312,8 +312,8 @@ namespace MiroMex
                     break;
                     
                 case 56:
-                    H6.Image = Gv.WhiteUniqueImages[Gv.WhiteFutureValueNewLoc];
-                    H6.BackColor = Gv.BackColorsMiroMexChessboardSquares[Gv.WhitesDestinationSquareKeyMove];
+                    H7.Image = Gv.WhiteUniqueImages[Gv.WhiteFutureValueNewLoc];
+                    H7.BackColor = Gv.BackColorsMiroMexChessboardSquares[Gv.WhitesDestinationSquareKeyMove];
                     break;
                     
                 // Rank 8 runs from 57 to 64. A8 is 57, which is 8 * 7 + 1.
