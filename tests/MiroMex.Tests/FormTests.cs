@@ -19,10 +19,16 @@ public class FormTests : IDisposable
     readonly System.Windows.Forms.Timer answerer = new() { Interval = 100 };
     readonly List<string> dialogTexts = [];
     string answer = "YesBtn";
+    string promotion = "Knight";
 
     public FormTests()
     {
+        // A new process starts with these cleared: the window's static square flags and the shared
+        // state that a search or a challenge leaves behind.
         Array.Clear(Gv.valueOfSquares, 0, Gv.valueOfSquares.Length);
+        foreach (var flag in typeof(MiroMexForm).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            if (flag.FieldType == typeof(bool)) flag.SetValue(null, false);
+        Gv.LockOutMateInX = Gv.UserChallenged = Gv.KeyMoveIsInProgress = Gv.whiteKeyMoveSelectedSquare = Gv.whiteKeyMoveDestinationSquare = false;
         // Answers each modal dialog the handlers open: MsgBoxYN with the chosen button, ReasonMsg
         // by closing it; the texts are kept.
         answerer.Tick += (s, e) =>
@@ -30,6 +36,7 @@ public class FormTests : IDisposable
             var f = Application.OpenForms[Application.OpenForms.Count - 1];
             if (f is MsgBoxYN yn) { dialogTexts.Add(yn.YesNoText.Text); ((Button)yn.Controls[answer]).PerformClick(); }
             if (f is ReasonMsg r) { dialogTexts.Add(r.ReasonText.Text); r.Close(); }
+            if (f is PawnPromotion p) ((Button)p.Controls[promotion]).PerformClick();
         };
         answerer.Start();
         form = new MiroMexForm();
@@ -43,14 +50,16 @@ public class FormTests : IDisposable
         form.Dispose();
     }
 
-    static void Pump()
+    static void Pump(int milliseconds = 200)
     {
-        for (var end = DateTime.Now.AddMilliseconds(200); DateTime.Now < end; Thread.Sleep(10))
+        for (var end = DateTime.Now.AddMilliseconds(milliseconds); DateTime.Now < end; Thread.Sleep(10))
             Application.DoEvents();
     }
 
     void Do(string handler)
     {
+        // As under Application.Run: what a handler awaits comes back on the window's thread.
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         typeof(MiroMexForm).GetMethod(handler, Private).Invoke(form, [null, EventArgs.Empty]);
         Pump();
     }
@@ -203,5 +212,99 @@ public class FormTests : IDisposable
         using var run = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\"") { UseShellExecute = false });
         Assert.True(run.WaitForExit(60000));
         Assert.Equal(0, run.ExitCode);
+    }
+
+    /// <summary>Places the pieces ("Kf6 Ra1 kh8"), picks the depth, scans and solves.</summary>
+    void SetUpAndSolve(string pieces, int mateIn)
+    {
+        Do("ClearCB_Click");
+        foreach (var p in pieces.Split(' '))
+            Place(p.Substring(1).ToUpper(), (char.IsUpper(p[0]) ? "White" : "Black") + new Dictionary<char, string> { ['K'] = "King", ['Q'] = "Queen", ['R'] = "Rook", ['B'] = "Bishop", ['N'] = "Knight", ['P'] = "Pawn" }[char.ToUpper(p[0])]);
+        Do($"Mate{mateIn}_Click");
+        Do("ScanCB_Click");
+        Do("SolveCP_Click");
+        for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !Get<Button>("SolveCP").Enabled;)
+            Pump();
+        Pump();
+    }
+
+    /// <summary>Clicks the key move's piece, then its destination; the board is redrawn after a pause.</summary>
+    void KeyMove(string from, string to)
+    {
+        Do(from + "_Click");
+        Assert.Equal(Color.Red, Back(from));
+        Do(to + "_Click");
+        for (var end = DateTime.Now.AddSeconds(60); DateTime.Now < end && !Get<Control>("LeftArrow").Visible;)
+            Pump();
+    }
+
+    string Text(string control) => Get<Control>(control).Text;
+
+    Image Image(string control) => Get<PictureBox>(control).Image;
+
+    [Fact]
+    public void Solve_shows_key_move_and_keeps_the_depth_asked()
+    {
+        SetUpAndSolve("Kg1 Ra1 kg8 pf7 pg7 ph7", 2);
+        Assert.Contains("Rook a1 - a8", Text("BrasarelSolution"));
+        Assert.Matches(@"\d\d:\d\d\.\d\d\d", Text("ElapsedTime"));
+        Assert.True(Get<Control>("AlertMsg").Visible);
+        Assert.Contains("White mates in 1", Text("AlertMsg"));
+
+        SetUpAndSolve("Kf6 Ra1 kh8", 2);
+        Assert.Contains("King f6 - g6", Text("BrasarelSolution"));
+    }
+
+    [Fact]
+    public void Challenge_shows_key_move_black_response_and_both_moves()
+    {
+        SetUpAndSolve("Kf6 Ra7 kh8", 1);
+        Assert.Contains("No Solution for White to Mate in 1", Text("BrasarelSolution"));
+        Assert.Equal(" Challenge 'No Solution' ?", Assert.Single(dialogTexts));
+
+        KeyMove("A7", "H7");
+
+        Assert.Contains("Rook a7 - h7", Text("UserKeyMove"));
+        Assert.Contains("King h8 - g8", Text("BlacksResponse"));
+        Assert.Same(Image("WhiteRook"), Image("H7"));
+        Assert.Same(Image("BlackKing"), Image("G8"));
+        Assert.Null(Image("A7"));
+        Assert.Null(Image("H8"));
+        Assert.Null(Image("H6"));
+    }
+
+    [Fact]
+    public void Challenge_declined_restores_the_puzzle()
+    {
+        answer = "NoBtn";
+        SetUpAndSolve("Kf6 Ra7 kh8", 1);
+        Assert.Equal(Color.SpringGreen, Back("RestorePuzzle"));
+        Assert.Equal(Gv.WhiteRookValue, Gv.valueOfSquares[N("A7")]);
+        Assert.False(Gv.UserChallenged);
+    }
+
+    [Theory]
+    [InlineData("D4", null, "Reason: The selected square is empty.")]
+    [InlineData("H8", null, "Reason: The selected chess piece is not White.")]
+    [InlineData("A7", "B5", "Reason: White Rook cannot move to b5.")]
+    public void Invalid_key_move_pick_tells_why_and_unlocks(string from, string to, string reason)
+    {
+        SetUpAndSolve("Kf6 Ra7 kh8", 1);
+        Do(from + "_Click");
+        if (to != null) Do(to + "_Click");
+
+        Assert.Equal(reason, dialogTexts[1]);
+        Assert.Equal(Color.SpringGreen, Back("RestorePuzzle"));
+        Assert.NotEqual(Color.Red, Back("SolveCP"));
+        Assert.Equal(Gv.WhiteRookValue, Gv.valueOfSquares[N("A7")]);
+    }
+
+    [Fact]
+    public void Promoting_key_move_places_the_piece_chosen()
+    {
+        SetUpAndSolve("Ka1 Pb7 kh5", 1);
+        KeyMove("B7", "B8");
+        Assert.Equal(Gv.WhiteKnightValue, Gv.valueOfSquares[N("B8")]);
+        Assert.Same(Image("WhiteKnight"), Image("B8"));
     }
 }
