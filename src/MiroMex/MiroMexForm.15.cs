@@ -77,6 +77,7 @@ namespace MiroMex
             CBHeader.Text = "Populate Chessboard to Setup Puzzle";
             WMtitle.Size = new Size(591, 68);
             WMtitle.Text = "  ";
+            BrasarelInfo.Text = Properties.Resources.BrasarelInfoHowToUse;
 
             // Screen coordinates of the Restore button, later used to place the yes/no dialog.
             Point screenPoint = RestorePuzzle.PointToScreen(Point.Empty);

@@ -9,9 +9,10 @@ namespace MiroMex
     // Main application form for displaying and manipulating chess puzzles
     public partial class MiroMexForm : Form
     {
-        // The warning sound before a message; the system's exclamation sound plays for any type.
+        // The warning sound before a message, for any type: a beep, or the terminal bell under Mono,
+        // which returns at once and leaves no sound thread behind where there is no sound device.
         private const uint MB_ICONWARNING = 0x00000030;
-        private static void MessageBeep(uint type) => SystemSounds.Exclamation.Play();
+        private static void MessageBeep(uint type) => Console.Beep();
 
         // when any square on the chessboard representing hX is clicked, this function is activated
         private void H4_Click(object sender, EventArgs e)

@@ -96,6 +96,15 @@ public class FormTests : IDisposable
     }
 
     [Fact]
+    public void Start_shows_how_to_use_text_in_information_panel()
+    {
+        var howToUse = (string)typeof(MiroMexForm).Assembly.GetType("MiroMex.Properties.Resources")
+            .GetProperty("BrasarelInfoHowToUse", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Assert.False(string.IsNullOrWhiteSpace(howToUse));
+        Assert.Equal(howToUse.Replace("\r\n", "\n"), Get<RichTextBox>("BrasarelInfo").Text);
+    }
+
+    [Fact]
     public void Place_piece_on_square()
     {
         Place("D4", "WhiteQueen");
