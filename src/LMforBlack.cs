@@ -279,6 +279,10 @@ public class LMforBlack
             valueOPatCurLoc = (int)Gv.legalBoard[currentLoc] >> 6 & 1;
             if (valueOPatCurLoc == 0)
                 goto MoveIsIllegal;
+            // Check King is not in check now
+            Gv.BlackKingIsInCheck[Gv.currentPly] = BKACL.BlackKingAttackedAtCurLoc(Gv.legalBoard, Gv.currentPly);
+            if (Gv.BlackKingIsInCheck[Gv.currentPly])
+                goto MoveIsIllegal;
 
                 // It is a right hand castle move
                 if (delLoc == 2)

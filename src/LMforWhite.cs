@@ -257,6 +257,10 @@ public class LMforWhite
             valueOPatCurLoc = (int)Gv.legalBoard[currentLoc] >> 6 & 1;
             if (valueOPatCurLoc == 0)
                 goto MoveIsIllegal;
+            // Check King is not in check now
+            Gv.WhiteKingIsInCheck[Gv.currentPly] = WKACL.WhiteKingAttackedAtCurLoc(Gv.legalBoard, Gv.currentPly);
+            if (Gv.WhiteKingIsInCheck[Gv.currentPly])
+                goto MoveIsIllegal;
 
             // It is a right hand castle move
             if (delLoc == 2)

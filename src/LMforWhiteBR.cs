@@ -277,6 +277,7 @@ public class LMforWhiteBR
             // No piece left to promote to means the move is rejected, with no reason text set.
             if (curPPvalue == 0) //if 0 read, no chess piece to promot to is available
             {
+                Gv.SetPPindexForWhite[Gv.currentPly, Gv.currentFile]--;
                 goto returnFalse;
             }
             
@@ -302,6 +303,14 @@ public class LMforWhiteBR
             if (valueOPatCurLoc == 0)
             {
                 Gv.ReasonForInvalidMove = "Reason: Castling - White King is not in Original Position.";
+                goto returnFalse;
+            }
+
+            // A king in check may not castle out of it.
+            Gv.WhiteKingIsInCheck[Gv.currentPly] = WKACL.WhiteKingAttackedAtCurLoc(Gv.legalBoard, Gv.currentPly);
+            if (Gv.WhiteKingIsInCheck[Gv.currentPly])
+            {
+                Gv.ReasonForInvalidMove = "Reason: Castling - White King is in check.";
                 goto returnFalse;
             }
 

@@ -388,9 +388,9 @@ Label6:              //   Label Added to skip button Slide ( when KING is OOB )
                     }
                 }
 
-                // A recorded mate two plies before the last, or one of the mixed mate and
-                // stalemate patterns below, turns this stalemate into a backtrack of two plies.
-                if (Gv.resultBlackKingMoveAtPlyIncrem[Gv.maxPly - 3, 10] == 3)
+                // Past ply 1, a recorded mate two plies before the last, or one of the mixed mate
+                // and stalemate patterns below, turns this stalemate into a backtrack of two plies.
+                if (Gv.currentPly > 1 && Gv.resultBlackKingMoveAtPlyIncrem[Gv.maxPly - 3, 10] == 3)
                 {                   // Just to correct for dual Stalemate-Checkmate Situation
 
                     Gv.currentPly -= 2;
@@ -509,8 +509,8 @@ Label6:              //   Label Added to skip button Slide ( when KING is OOB )
             break;
         }
 
-        // The next reply is searched with maxPly two plies deeper. The increase is never undone
-        // inside this loop.
+        // The nested engine lowered maxPly by two and RestoreBRVariables keeps that, so the
+        // next reply is searched with maxPly as it was for this one.
         Gv.maxPly += 2;
     }                                           // start while(true) which is always true
 

@@ -709,15 +709,14 @@ Label14:
     }
 
 
-// "No Solution" path. ThreadHasFinished is set before the timing, so a reader polling that flag
-// may see elapsedTime not yet written.
+// "No Solution" path. ThreadHasFinished is set after the timing, so a reader polling that flag
+// finds elapsedTime written.
 Escape:                                             // If it reaches here, the chess position is not a Brasarel Mate and is ignored
 
     Gv.dBug = true;
     Gv.WhiteAddToSolutionCharString = " ";
     Gv.PuzzleSolution = "No Solution";
     Gv.BrasarelSolutionFound = false;
-    Gv.ThreadHasFinished = true;
 
 
     Swatch.Stop();
@@ -725,6 +724,7 @@ Escape:                                             // If it reaches here, the c
     // The format gives minutes, seconds and milliseconds. For example, 1 min 5.042 s is shown as
     // "01:  05.042".
     Gv.elapsedTime = string.Format("{0:00}:  {1:00}.{2:000}", et.Minutes, et.Seconds, et.Milliseconds);
+    Gv.ThreadHasFinished = true;
 
     return;
 
@@ -738,11 +738,11 @@ Espace:
     // Solution path: the solution string is emptied and the found flag is set.
     Gv.PuzzleSolution = "";
     Gv.BrasarelSolutionFound = true;
-    Gv.ThreadHasFinished = true;
 
     Swatch.Stop();
     var et2 = Swatch.Elapsed;
     Gv.elapsedTime = string.Format("{0:00}:  {1:00} .{2:000}", et2.Minutes, et2.Seconds, et2.Milliseconds);
+    Gv.ThreadHasFinished = true;
 
 
 

@@ -492,7 +492,7 @@ public class MiroMex_NoSolutionEngine
                             }
 
                             // Mark [move-num, 10] 1=kinginmove, 2=gotSM, 3=gotCM.
-                            if (Gv.resultBlackKingMoveAtPlyIncrem[Gv.maxPly - 3, 10] == 3)
+                            if (Gv.currentPly > 1 && Gv.resultBlackKingMoveAtPlyIncrem[Gv.maxPly - 3, 10] == 3)
                             { // it is CM so look into ot.
                                 Gv.currentPly -= 2;
                                 Gv.currentColor = 1;    // Black ct = col 2.  (white = col 1)

@@ -295,6 +295,7 @@ namespace MiroMex
                 ReasonMsg reason = new ReasonMsg();
                 reason.ReasonText.Text = $"               Please Scan Chessboard";
                 reason.ShowDialog();
+                reason.Dispose();
                 return;
             }
             UserKeyMove.Visible = false;
@@ -456,6 +457,7 @@ namespace MiroMex
                 reason.Location = new Point(Gv.MBLocX - 72, Gv.MBLocY + 94);
                 reason.ReasonText.Text = $"{Gv.ScanCBerrorDescription}";
                 reason.ShowDialog();
+                reason.Dispose();
                 chessboardHasBeenScanned = false;
             }
             else

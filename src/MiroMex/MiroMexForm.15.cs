@@ -23,6 +23,7 @@ namespace MiroMex
             // the dialog can set it true.
             Gv.YesNoResult = false;
             dlg2.ShowDialog();
+            dlg2.Dispose();
             if (Gv.YesNoResult == true)
             {
                 Gv.UserChallenged = true;

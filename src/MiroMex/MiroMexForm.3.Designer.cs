@@ -16,6 +16,7 @@ namespace MiroMex {
                 ReasonMsg reason = new ReasonMsg { StartPosition = FormStartPosition.Manual, Location = new Point(Gv.MBLocX - 46, Gv.MBLocY + 94) };
                 reason.ReasonText.Text = Gv.ReasonForInvalidMove;
                 reason.ShowDialog();
+                reason.Dispose();
                 Gv.KeyMoveIsInProgress = false;
             }
 

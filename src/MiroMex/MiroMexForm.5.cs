@@ -688,6 +688,7 @@ public partial class MiroMexForm : Form
                     // counts as No.
                     Gv.YesNoResult = false;
                     MsgBoxYN.ShowDialog();
+                    MsgBoxYN.Dispose();
 
                     if (Gv.YesNoResult) {
                         // nbrSquares marks a king on its original square instead of 1. Any pending

@@ -370,6 +370,7 @@ namespace MiroMex
                         // ShowDialog blocks until the box is closed, so the next line reads
                         // whatever was stored in Gv.YesNoResult during the dialog.
                         W_RAcute.ShowDialog();
+                        W_RAcute.Dispose();
                         if (Gv.YesNoResult)
                         {
                             // Bit 0x40 marks the rook as standing unmoved on its home corner, on
@@ -423,6 +424,7 @@ namespace MiroMex
                         W_RH1.YesNoText.Text = "Accept White Rook in its Original Position?";
                         Gv.YesNoResult = false;
                         W_RH1.ShowDialog();
+                        W_RH1.Dispose();
                         if (Gv.YesNoResult)
                         {
                             Gv.valueOfSquares[seletedSquare] = 5 | 0x40;

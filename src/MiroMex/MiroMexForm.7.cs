@@ -437,6 +437,7 @@ namespace MiroMex
                         // ShowDialog is modal, so the square is cleared only after the user closes
                         // the message.
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         // The value is reset to 0 and the image is set to null. This empties the
                         // square, so the value entry and the picture agree that the square holds
                         // nothing.
@@ -456,6 +457,7 @@ namespace MiroMex
                         };
                         WhitePawnReason.ReasonText.Text = "                Invalid square for White Pawn! ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         B1.Image = null;
                         forceB1repaint = true;
@@ -470,6 +472,7 @@ namespace MiroMex
                         };
                         WhitePawnReason.ReasonText.Text = "                Invalid square for White Pawn! ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         C1.Image = null;
                         forceC1repaint = true;
@@ -484,6 +487,7 @@ namespace MiroMex
                         };
                         WhitePawnReason.ReasonText.Text = "                Invalid square for White Pawn! ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         D1.Image = null;
                         forceD1repaint = true;
@@ -498,6 +502,7 @@ namespace MiroMex
                         };
                         WhitePawnReason.ReasonText.Text = "                Invalid square for White Pawn! ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         E1.Image = null;
                         forceE1repaint = true;
@@ -512,6 +517,7 @@ namespace MiroMex
                         };
                         WhitePawnReason.ReasonText.Text = "                Invalid square for White Pawn! ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         F1.Image = null;
                         forceF1repaint = true;
@@ -526,6 +532,7 @@ namespace MiroMex
                         };
                         WhitePawnReason.ReasonText.Text = "                Invalid square for White Pawn! ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         G1.Image = null;
                         forceG1repaint = true;
@@ -540,6 +547,7 @@ namespace MiroMex
                         };
                         WhitePawnReason.ReasonText.Text = "                Invalid square for White Pawn! ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         H1.Image = null;
                         forceH1repaint = true;
@@ -810,6 +818,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         A8.Image = null;
                         forceA8repaint = true;
@@ -825,6 +834,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         B8.Image = null;
                         forceB8repaint = true;
@@ -840,6 +850,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         C8.Image = null;
                         forceC8repaint = true;
@@ -855,6 +866,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         D8.Image = null;
                         forceD8repaint = true;
@@ -870,6 +882,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         E8.Image = null;
                         forceE8repaint = true;
@@ -885,6 +898,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         F8.Image = null;
                         forceF8repaint = true;
@@ -900,6 +914,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         G8.Image = null;
                         forceG8repaint = true;
@@ -915,6 +930,7 @@ namespace MiroMex
                         WhitePawnReason.ReasonText.Text = "  White Pawn can not reside on 8th rank. \n" +
                             "  FIDE rule states pawn must be promoted. ";
                         WhitePawnReason.ShowDialog();
+                        WhitePawnReason.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         H8.Image = null;
                         forceH8repaint = true;

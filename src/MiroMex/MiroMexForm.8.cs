@@ -239,6 +239,7 @@ namespace MiroMex
                         // counts as No and leaves the plain value 129.
                         Gv.YesNoResult = false;
                         rootedYesNo.ShowDialog();
+                        rootedYesNo.Dispose();
                         // The accepted home-square value is 64 above the plain one: 129 + 64 =
                         // 193. whiteKeyMoveSelectedSquare is cleared only on this Yes path.
                         if (Gv.YesNoResult) { Gv.valueOfSquares[seletedSquare] = 193; Gv.whiteKeyMoveSelectedSquare = false; }
@@ -701,6 +702,7 @@ namespace MiroMex
                         // Reset before showing the dialog so that a dismissed dialog means No.
                         Gv.YesNoResult = false;
                         a8YesNo.ShowDialog();
+                        a8YesNo.Dispose();
                         // 197 is 133 + 64, the same +64 step used for the king on E8.
                         if (Gv.YesNoResult) { Gv.valueOfSquares[seletedSquare] = 197; Gv.whiteKeyMoveSelectedSquare = false; }
                         else Gv.valueOfSquares[seletedSquare] = 133;
@@ -735,6 +737,7 @@ namespace MiroMex
                         // Reset so that only an explicit Yes sets 197.
                         Gv.YesNoResult = false;
                         h8YesNo.ShowDialog();
+                        h8YesNo.Dispose();
                         if (Gv.YesNoResult) { Gv.valueOfSquares[seletedSquare] = 197; Gv.whiteKeyMoveSelectedSquare = false; }
                         else Gv.valueOfSquares[seletedSquare] = 133;
                         H8.Image = BlackRook.Image; forceH8repaint = true;

@@ -694,6 +694,7 @@ namespace MiroMex
                         };
                         ReasonMsg.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg.ShowDialog();
+                        ReasonMsg.Dispose();
                         // Writing 0 replaces the 130 set above. Any piece that was on this square
                         // before is also removed, not kept.
                         Gv.valueOfSquares[seletedSquare] = 0;
@@ -713,6 +714,7 @@ namespace MiroMex
                         };
                         ReasonMsg1.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg1.ShowDialog();
+                        ReasonMsg1.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         B1.Image = null;
                         forceB1repaint = true;
@@ -726,6 +728,7 @@ namespace MiroMex
                         };
                         ReasonMsg2.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg2.ShowDialog();
+                        ReasonMsg2.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         C1.Image = null;
                         forceC1repaint = true;
@@ -739,6 +742,7 @@ namespace MiroMex
                         };
                         ReasonMsg3.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg3.ShowDialog();
+                        ReasonMsg3.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         D1.Image = null;
                         forceD1repaint = true;
@@ -752,6 +756,7 @@ namespace MiroMex
                         };
                         ReasonMsg4.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg4.ShowDialog();
+                        ReasonMsg4.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         E1.Image = null;
                         forceE1repaint = true;
@@ -765,6 +770,7 @@ namespace MiroMex
                         };
                         ReasonMsg5.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg5.ShowDialog();
+                        ReasonMsg5.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         F1.Image = null;
                         forceF1repaint = true;
@@ -778,6 +784,7 @@ namespace MiroMex
                         };
                         ReasonMsg6.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg6.ShowDialog();
+                        ReasonMsg6.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         G1.Image = null;
                         forceG1repaint = true;
@@ -791,6 +798,7 @@ namespace MiroMex
                         };
                         ReasonMsg7.ReasonText.Text = "  Black Pawn can not reside on 1st rank. \n  FIDE rule states pawn must be promoted. ";
                         ReasonMsg7.ShowDialog();
+                        ReasonMsg7.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         H1.Image = null;
                         forceH1repaint = true;
@@ -1009,6 +1017,7 @@ namespace MiroMex
                         };
                         ReasonMsg8.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg8.ShowDialog();
+                        ReasonMsg8.Dispose();
                         // Clearing follows the dialog, as on rank 1, so the previous content of
                         // the square is lost as well.
                         Gv.valueOfSquares[seletedSquare] = 0;
@@ -1024,6 +1033,7 @@ namespace MiroMex
                         };
                         ReasonMsg9.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg9.ShowDialog();
+                        ReasonMsg9.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         B8.Image = null;
                         forceB8repaint = true;
@@ -1037,6 +1047,7 @@ namespace MiroMex
                         };
                         ReasonMsg10.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg10.ShowDialog();
+                        ReasonMsg10.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         C8.Image = null;
                         forceC8repaint = true;
@@ -1050,6 +1061,7 @@ namespace MiroMex
                         };
                         ReasonMsg11.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg11.ShowDialog();
+                        ReasonMsg11.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         D8.Image = null;
                         forceD8repaint = true;
@@ -1063,6 +1075,7 @@ namespace MiroMex
                         };
                         ReasonMsg12.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg12.ShowDialog();
+                        ReasonMsg12.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         E8.Image = null;
                         forceE8repaint = true;
@@ -1076,6 +1089,7 @@ namespace MiroMex
                         };
                         ReasonMsg13.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg13.ShowDialog();
+                        ReasonMsg13.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         F8.Image = null;
                         forceF8repaint = true;
@@ -1089,6 +1103,7 @@ namespace MiroMex
                         };
                         ReasonMsg14.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg14.ShowDialog();
+                        ReasonMsg14.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         G8.Image = null;
                         forceG8repaint = true;
@@ -1102,6 +1117,7 @@ namespace MiroMex
                         };
                         ReasonMsg15.ReasonText.Text = "                Invalid square for Black Pawn! ";
                         ReasonMsg15.ShowDialog();
+                        ReasonMsg15.Dispose();
                         Gv.valueOfSquares[seletedSquare] = 0;
                         H8.Image = null;
                         forceH8repaint = true;

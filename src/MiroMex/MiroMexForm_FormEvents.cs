@@ -105,6 +105,7 @@ public partial class MiroMexForm : System.Windows.Forms.Form
             ReasonMsg.Location = new Point(Gv.MBLocX - 46, Gv.MBLocY + 94);
             ReasonMsg.ReasonText.Text = "               Please Scan Chessboard";
             ReasonMsg.ShowDialog();
+            ReasonMsg.Dispose();
             return;
         }
 
@@ -147,6 +148,7 @@ public partial class MiroMexForm : System.Windows.Forms.Form
             ReasonMsg.Location = new Point(Gv.MBLocX - 46, Gv.MBLocY + 94);
             ReasonMsg.ReasonText.Text = "               Please Scan Chessboard";
             ReasonMsg.ShowDialog();
+            ReasonMsg.Dispose();
             return;
         }
 

@@ -84,6 +84,15 @@ public class ChallengeTests
         Assert.Equal(Form("Kc7 Nd5 ka8 pa6"), Gv.valueOfSquares);
     }
 
+    [Fact]
+    public void StalematingKeyMoveEndsAtTheNoReplyExit()
+    {
+        PickKeyMove("Kc7 Nb4 ka8 pa7", 1, "b4", "a6");
+        Assert.True(Gv.validKeyMoveDestinationSquare);
+
+        Assert.Throws<MyFunctions.NoSolutionException>(() => BlackResponse());
+    }
+
     [Theory]
     [InlineData("d4", "d5", "Reason: The selected square is empty.")]
     [InlineData("h8", "h7", "Reason: The selected chess piece is not White.")]

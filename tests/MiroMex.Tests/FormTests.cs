@@ -121,13 +121,16 @@ public class FormTests : IDisposable
         Assert.Equal(Gv.WhiteKingValue + 64, Gv.valueOfSquares[N("E1")]);
     }
 
-    [Fact]
-    public void Rook_on_home_square_plain_on_no()
+    [Theory]
+    [InlineData("H8", "BlackRook")]
+    [InlineData("A1", "WhiteRook")]
+    public void Rook_on_home_square_plain_on_no(string square, string rook)
     {
         answer = "NoBtn";
-        Place("H8", "BlackRook");
-        Assert.Contains("Original Position", dialogTexts[0]);
-        Assert.Equal(Gv.BlackRookValue, Gv.valueOfSquares[N("H8")]);
+        Place(square, rook);
+        Assert.Contains("Original Position", Assert.Single(dialogTexts));
+        Assert.Equal(Get<PictureBox>(rook).Image, Get<PictureBox>(square).Image);
+        Assert.Equal(rook == "WhiteRook" ? Gv.WhiteRookValue : Gv.BlackRookValue, Gv.valueOfSquares[N(square)]);
     }
 
     [Fact]
@@ -264,21 +267,24 @@ public class FormTests : IDisposable
         Assert.Contains("King f6 - g6", Text("BrasarelSolution"));
     }
 
-    [Fact]
-    public void Challenge_shows_key_move_black_response_and_both_moves()
+    [Theory]
+    [InlineData("Kf6 Ra7 kh8", "A7", "H7", "WhiteRook", "Rook a7 - h7", "H8", "King h8 - g8")]
+    [InlineData("Kf6 Nh7 kh8", "H7", "G5", "WhiteKnight", "Knight h7 - g5", "H8", "King h8 - g8")]  // White leaves H7
+    [InlineData("Kf6 Rb1 kh7", "B1", "H1", "WhiteRook", "Rook b1 - h1", "H7", "King h7 - g8")]      // Black leaves H7
+    public void Challenge_shows_key_move_black_response_and_both_moves(string pieces, string from, string to, string piece, string keyMove, string blackFrom, string response)
     {
-        SetUpAndSolve("Kf6 Ra7 kh8", 1);
+        SetUpAndSolve(pieces, 1);
         Assert.Contains("No Solution for White to Mate in 1", Text("BrasarelSolution"));
         Assert.Equal(" Challenge 'No Solution' ?", Assert.Single(dialogTexts));
 
-        KeyMove("A7", "H7");
+        KeyMove(from, to);
 
-        Assert.Contains("Rook a7 - h7", Text("UserKeyMove"));
-        Assert.Contains("King h8 - g8", Text("BlacksResponse"));
-        Assert.Same(Image("WhiteRook"), Image("H7"));
+        Assert.Contains(keyMove, Text("UserKeyMove"));
+        Assert.Contains(response, Text("BlacksResponse"));
+        Assert.Same(Image(piece), Image(to));
         Assert.Same(Image("BlackKing"), Image("G8"));
-        Assert.Null(Image("A7"));
-        Assert.Null(Image("H8"));
+        Assert.Null(Image(from));
+        Assert.Null(Image(blackFrom));
         Assert.Null(Image("H6"));
     }
 

@@ -50,6 +50,7 @@ public class RulesTests
     [InlineData("Ke1* Rh1* ke8", "e1", "g1", 2, true)]
     [InlineData("Ke1 Rh1* ke8", "e1", "g1", 2, false)]           // the king has moved
     [InlineData("Ke1* Rh1* rf8 ka8", "e1", "g1", 2, false)]      // through an attacked square
+    [InlineData("Ke1* Rh1* re8 ka8", "e1", "g1", 2, false)]      // out of check
     [InlineData("Ke1* Ra1* ke8", "e1", "c1", -2, true)]
     [InlineData("Ke1 Pa7 kh8", "a7", "a8", 10, true)]            // promotion
     [InlineData("Ke1 pe7* ke8", "e7", "e5", -20, true)]
@@ -57,6 +58,7 @@ public class RulesTests
     [InlineData("Ke1 Bb5 nd7 ke8", "d7", "f6", -11, false)]      // pinned
     [InlineData("Ke1 ke8* rh8*", "e8", "g8", 2, true)]
     [InlineData("Ke1 Rf1 ke8* rh8*", "e8", "g8", 2, false)]
+    [InlineData("Ka1 Re2 ke8* rh8*", "e8", "g8", 2, false)]      // out of check
     [InlineData("Ke1 pb2 kh8", "b2", "b1", -10, true)]
     public void MoveRules(string pieces, string from, string to, int step, bool legal)
     {
@@ -71,16 +73,18 @@ public class RulesTests
         Assert.Equal(0, Gv.legalBoard[Sq("a7")]);
     }
 
-    [Fact]
-    public void KeyMoveTestGivesTheReason()
+    [Theory]
+    [InlineData("Ke1 Be2 re8 kh8", "e2", "d3", 9, "Reason: Move would have resulted in the White King being in Check!")]
+    [InlineData("Ke1* Rh1* re8 ka8", "e1", "g1", 2, "Reason: Castling - White King is in check.")]
+    public void KeyMoveTestGivesTheReason(string pieces, string from, string to, int step, string reason)
     {
-        byte[] board = Engine("Ke1 Be2 re8 kh8");
+        byte[] board = Engine(pieces);
         Gv.currentPly = 0;
         CAT.CombineAttackTables();
-        Gv.LocOfCP[0] = Sq("e2");
-        Gv.newLocValue[0] = Sq("d3");
-        Gv.currentIncrem[0] = 9;
+        Gv.LocOfCP[0] = Sq(from);
+        Gv.newLocValue[0] = Sq(to);
+        Gv.currentIncrem[0] = step;
         Assert.False(LMforWhiteBR.TestForLegalMoveForWhiteBR(board));
-        Assert.Equal("Reason: Move would have resulted in the White King being in Check!", Gv.ReasonForInvalidMove);
+        Assert.Equal(reason, Gv.ReasonForInvalidMove);
     }
 }

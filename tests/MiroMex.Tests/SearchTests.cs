@@ -31,6 +31,7 @@ public class SearchTests
     [InlineData("Kf6 Ra1 kh8", 1)]             // every check lets the king out
     [InlineData("Kg1 Qd3 kh8 pg7", 1)]         // Qh7+ is taken by the king
     [InlineData("Kc7 Nb4 ka8 pa7", 2)]         // Na6 stalemates Black: no mate
+    [InlineData("Ke1* Rh1* Qh7 Nd6 kf8 bb4", 1)] // castling out of check is no move
     public void NoMateEndsWithNoSolution(string pieces, int mateIn)
     {
         Solve(pieces, mateIn);
