@@ -37,11 +37,11 @@ public class LMforBlack
     /// </summary>
     public static bool TestForLegalMoveForBlack(byte[] tBoard)
     {
-        int currentLoc = (int)Gv.LocOfCP[Gv.currentPly];
-        int newLoc = (int)Gv.newLocValue[Gv.currentPly];
+        int currentLoc = Gv.LocOfCP[Gv.currentPly];
+        int newLoc = Gv.newLocValue[Gv.currentPly];
         // delLoc is the step between squares. Plus or minus 10 is one row, plus or minus 1 is one
         // column, and 9 or 11 are diagonals. A black pawn moves with negative steps.
-        int delLoc = (int)Gv.currentIncrem[Gv.currentPly];
+        int delLoc = Gv.currentIncrem[Gv.currentPly];
         Gv.pawnPromoOccured[Gv.currentPly] = false;
 
         // Only the first 80 entries are copied. Every square index used below, including offsets
@@ -54,7 +54,7 @@ public class LMforBlack
             Loop++;
         } while (Loop < 80);
 
-        curlocSquareBits = (int)Gv.legalBoard[currentLoc];
+        curlocSquareBits = Gv.legalBoard[currentLoc];
         valueCPatCurLoc = curlocSquareBits & maskValue;
         // Bit 7 holds the colour, bits 0 to 2 hold the piece code, bit 6 is the not-yet-moved flag
         // and bit 5 is the en passant flag.
@@ -64,13 +64,13 @@ public class LMforBlack
             // Gv.enPassant is only refreshed for pawns. For other pieces it keeps its previous
             // value, but those pieces never reach the en passant test because every non-pawn case
             // jumps away first.
-            Gv.enPassant = Convert.ToBoolean((byte)((curlocSquareBits >> 5) & maskEPbit));
+            Gv.enPassant = Convert.ToBoolean((curlocSquareBits >> 5) & maskEPbit);
         }
-        newlocSquareBits = (int)Gv.legalBoard[newLoc];
-        valueCPatNewLoc = newlocSquareBits & (int)maskValue;
+        newlocSquareBits = Gv.legalBoard[newLoc];
+        valueCPatNewLoc = newlocSquareBits & maskValue;
         // An empty square has piece code 0. The colour bit is only meaningful when the code is
         // greater than 0.
-        colorCPatNewLoc = (int)(newlocSquareBits >> 7) & (int)maskColor;
+        colorCPatNewLoc = (newlocSquareBits >> 7) & maskColor;
 
         // Treat this as an illegal move if the color of destination square is the same as
         // the color of the piece being moved
@@ -163,7 +163,7 @@ public class LMforBlack
             Gv.legalBoard[Gv.newLocValue[Gv.currentPly]] = 0;
 
             // Capture the square so the pieces color can be maintained
-            testSquareBits = (byte)Gv.legalBoard[currentLoc];
+            testSquareBits = Gv.legalBoard[currentLoc];
 
             // Put the En passant pawn captured by an enemy piece in its new legal location
             // Once complete, this location becomes an empty square
@@ -229,7 +229,7 @@ public class LMforBlack
                 goto MoveIsIllegal;
 
             // Check path is clear of obstruction
-            curlocSquareBits = (int)Gv.legalBoard[newLoc + 10];
+            curlocSquareBits = Gv.legalBoard[newLoc + 10];
             if (curlocSquareBits == 0)
                 goto CheckStatusOfWhiteKing;
 
@@ -273,10 +273,10 @@ public class LMforBlack
         // Kings code section
         KingsMove:
         // If king's delLoc is 2 or -2 see if castling is valid
-        if (Math.Abs((int)delLoc) == 2)     // Then calculate king and rook castle moves
+        if (Math.Abs(delLoc) == 2)     // Then calculate king and rook castle moves
         {
             // Check King has not already moved
-            valueOPatCurLoc = (int)Gv.legalBoard[currentLoc] >> 6 & 1;
+            valueOPatCurLoc = Gv.legalBoard[currentLoc] >> 6 & 1;
             if (valueOPatCurLoc == 0)
                 goto MoveIsIllegal;
             // Check King is not in check now
@@ -298,7 +298,7 @@ public class LMforBlack
                         goto MoveIsIllegal;
                     else              // Check rook has not already moved
                     {
-                        bitVal = Convert.ToByte(((int)Gv.legalBoard[newLoc + 1] >> 6) & 1);
+                        bitVal = Convert.ToByte((Gv.legalBoard[newLoc + 1] >> 6) & 1);
                         if (bitVal != 1)
                             goto MoveIsIllegal;
                     }
@@ -334,7 +334,7 @@ public class LMforBlack
                 goto MoveIsIllegal;
             else              // Check rook has not already moved
             {
-                bitVal = Convert.ToByte(((int)Gv.legalBoard[newLoc - 2] >> 6) & 1);
+                bitVal = Convert.ToByte((Gv.legalBoard[newLoc - 2] >> 6) & 1);
                 if (bitVal != 1)
                     goto MoveIsIllegal;
             }
@@ -386,7 +386,7 @@ public class LMforBlack
                         case 11:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc - delLoc)];
+                                curlocSquareBits = Gv.legalBoard[newLoc - delLoc];
                                 if (curlocSquareBits > 0 && newLoc - delLoc != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -400,7 +400,7 @@ public class LMforBlack
                         case -11:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc + Math.Abs(delLoc))];
+                                curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(delLoc)];
                                 if (curlocSquareBits > 0 && newLoc + Math.Abs(delLoc) != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -419,7 +419,7 @@ public class LMforBlack
                         case 10:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc - delLoc)];
+                                curlocSquareBits = Gv.legalBoard[newLoc - delLoc];
                                 if (curlocSquareBits > 0 && newLoc - delLoc != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -431,7 +431,7 @@ public class LMforBlack
                         case -10:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc + Math.Abs(delLoc))];
+                                curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(delLoc)];
                                 if (curlocSquareBits > 0 && newLoc + Math.Abs(delLoc) != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -450,7 +450,7 @@ public class LMforBlack
                         case 11:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc - delLoc)];
+                                curlocSquareBits = Gv.legalBoard[newLoc - delLoc];
                                 if (curlocSquareBits > 0 && newLoc - delLoc != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -462,7 +462,7 @@ public class LMforBlack
                         case -11:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc + Math.Abs(delLoc))];
+                                curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(delLoc)];
                                 if (curlocSquareBits > 0 && newLoc + Math.Abs(delLoc) != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;

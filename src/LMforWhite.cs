@@ -35,9 +35,9 @@ public class LMforWhite
     /// </summary>
     public static bool TestForLegalMoveForWhite(byte[] tBoard)
     {
-        int currentLoc = (int)Gv.LocOfCP[Gv.currentPly];
-        int newLoc = (int)Gv.newLocValue[Gv.currentPly];
-        int delLoc = (int)Gv.currentIncrem[Gv.currentPly];
+        int currentLoc = Gv.LocOfCP[Gv.currentPly];
+        int newLoc = Gv.newLocValue[Gv.currentPly];
+        int delLoc = Gv.currentIncrem[Gv.currentPly];
         Gv.pawnPromoOccured[Gv.currentPly] = false;
 
         Loop = 0;
@@ -48,18 +48,18 @@ public class LMforWhite
             Loop++;
         } while (Loop < 80);
 
-        curlocSquareBits = (int)Gv.legalBoard[currentLoc];
+        curlocSquareBits = Gv.legalBoard[currentLoc];
         valueCPatCurLoc = curlocSquareBits & maskValue;
-        colorCPatCurLoc = ((int)curlocSquareBits >> 7) & maskColor;
+        colorCPatCurLoc = (curlocSquareBits >> 7) & maskColor;
         if (valueCPatCurLoc == 2)       // Pawn
         {
             // The en passant flag is read only for pawns. Other pieces leave the earlier value
             // unchanged, but they branch away before it is used.
-            Gv.enPassant = Convert.ToBoolean((byte)((curlocSquareBits >> 5) & maskEPbit));
+            Gv.enPassant = Convert.ToBoolean((curlocSquareBits >> 5) & maskEPbit);
         }
-        newlocSquareBits = (int)Gv.legalBoard[newLoc];
+        newlocSquareBits = Gv.legalBoard[newLoc];
         valueCPatNewLoc = newlocSquareBits & maskValue;
-        colorCPatNewLoc = ((int)newlocSquareBits >> 7) & maskColor;
+        colorCPatNewLoc = (newlocSquareBits >> 7) & maskColor;
 
         // If (for any reason) the move is to the same location that the piece is currently
         // occupying, then this is an illegal move. This would most likely be caused by some
@@ -152,7 +152,7 @@ public class LMforWhite
             Gv.legalBoard[Gv.newLocValue[Gv.currentPly]] = 0;
 
             // Capture the square so the pieces color can be maintained
-            testSquareBits = (byte)Gv.legalBoard[currentLoc];
+            testSquareBits = Gv.legalBoard[currentLoc];
 
             // Put the En passant pawn captured by an enemy piece in its new legal location
             // Once complete, this location becomes an empty square
@@ -214,7 +214,7 @@ public class LMforWhite
                 goto MoveIsIllegal;
 
             // Check path is clear of obstruction
-            curlocSquareBits = (int)Gv.legalBoard[newLoc - 10];
+            curlocSquareBits = Gv.legalBoard[newLoc - 10];
             if (curlocSquareBits == 0)
                 goto CheckStatusOfWhiteKing;
 
@@ -237,7 +237,7 @@ public class LMforWhite
         Gv.SetPPindexForWhite[Gv.currentPly, Gv.currentFile]++;
         MyFunctions.RotatePPSet(Gv.currentPly, Gv.currentFile, delLoc, colorCPatCurLoc);
         // The promotion entry is chosen by step size: 9, 10 or 11.
-        curPPvalue = (int)Gv.WhitePawnPromoSet[Gv.currentPly, Gv.currentFile, Math.Abs(delLoc)];
+        curPPvalue = Gv.WhitePawnPromoSet[Gv.currentPly, Gv.currentFile, Math.Abs(delLoc)];
         if (curPPvalue == 0)
             goto MoveIsIllegal;
 
@@ -254,7 +254,7 @@ public class LMforWhite
         if (Math.Abs(delLoc) == 2)     // Then calculate king and rook caslte moves
         {
             // Check King has not already moved
-            valueOPatCurLoc = (int)Gv.legalBoard[currentLoc] >> 6 & 1;
+            valueOPatCurLoc = Gv.legalBoard[currentLoc] >> 6 & 1;
             if (valueOPatCurLoc == 0)
                 goto MoveIsIllegal;
             // Check King is not in check now
@@ -276,7 +276,7 @@ public class LMforWhite
                     goto MoveIsIllegal;
                 else              // Check rook has not already moved
                 {
-                    bitVal = Convert.ToByte(((int)Gv.legalBoard[newLoc + 1] >> 6) & 1);
+                    bitVal = Convert.ToByte((Gv.legalBoard[newLoc + 1] >> 6) & 1);
                     if (bitVal != 1)
                         goto MoveIsIllegal;
                 }
@@ -311,7 +311,7 @@ public class LMforWhite
                 goto MoveIsIllegal;
             else              // Check rook has not already moved
             {
-                bitVal = Convert.ToByte(((int)Gv.legalBoard[newLoc - 2] >> 6) & 1);
+                bitVal = Convert.ToByte((Gv.legalBoard[newLoc - 2] >> 6) & 1);
                 if (bitVal != 1)
                     goto MoveIsIllegal;
             }
@@ -360,7 +360,7 @@ public class LMforWhite
                         case 9:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc - delLoc)];
+                                curlocSquareBits = Gv.legalBoard[newLoc - delLoc];
                                 if (curlocSquareBits > 0 && newLoc - delLoc != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -374,7 +374,7 @@ public class LMforWhite
                         case -9:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc + Math.Abs(delLoc))];
+                                curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(delLoc)];
                                 if (curlocSquareBits > 0 && newLoc + Math.Abs(delLoc) != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -395,7 +395,7 @@ public class LMforWhite
                         case 1:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = Convert.ToInt32(Gv.legalBoard[(int)(newLoc - delLoc)]);
+                                curlocSquareBits = Gv.legalBoard[newLoc - delLoc];
                                 if (curlocSquareBits > 0 && newLoc - delLoc != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -407,7 +407,7 @@ public class LMforWhite
                         case -1:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = Convert.ToInt32(Gv.legalBoard[(int)(newLoc + Math.Abs(delLoc))]);
+                                curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(delLoc)];
                                 if (curlocSquareBits > 0 && newLoc + Math.Abs(delLoc) != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -428,7 +428,7 @@ public class LMforWhite
                         case 11:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc - delLoc)];
+                                curlocSquareBits = Gv.legalBoard[newLoc - delLoc];
                                 if (curlocSquareBits > 0 && newLoc - delLoc != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;
@@ -440,7 +440,7 @@ public class LMforWhite
                         case -11:
                             {
                                 // Check the square before the destination does not block the path
-                                curlocSquareBits = (int)Gv.legalBoard[(int)(newLoc + Math.Abs(delLoc))];
+                                curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(delLoc)];
                                 if (curlocSquareBits > 0 && newLoc + Math.Abs(delLoc) != currentLoc)
                                 {
                                     Gv.continueSlide[Gv.currentPly] = 0;

@@ -59,7 +59,7 @@ public class LMforWhiteBR
         }
         while (Loop < 80);       
 
-        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[curLoc]);
+        curlocSquareBits = Gv.legalBoard[curLoc];
 
         valueCPatCurLoc = curlocSquareBits & maskValue;
         colorCPatCurLoc = (curlocSquareBits >> 7) & maskColor;
@@ -69,10 +69,10 @@ public class LMforWhiteBR
         {
             // The flag is taken from the moving pawn's own square byte (bit 5), not from the pawn
             // being captured.
-            Gv.enPassant = Convert.ToBoolean((Byte)(curlocSquareBits >> 5) & maskEPbit);
+            Gv.enPassant = Convert.ToBoolean((curlocSquareBits >> 5) & maskEPbit);
         }
         
-        newlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc]);
+        newlocSquareBits = Gv.legalBoard[newLoc];
 
         valueCPatNewLoc = newlocSquareBits & maskValue;
         colorCPatNewLoc = (newlocSquareBits >> 7) & maskColor;
@@ -226,7 +226,7 @@ public class LMforWhiteBR
             // Both squares must be empty: the target and the square passed over at newLoc - 10.
             // Example: curLoc 13 goes to 33, so square 23 is read. curlocSquareBits is reused
             // here, and its earlier value is not needed after this point.
-            curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - 10]);       //Read square in front of pawn
+            curlocSquareBits = Gv.legalBoard[newLoc - 10];       //Read square in front of pawn
             if (curlocSquareBits == 0)
             {
                 goto testKnightMove;
@@ -299,7 +299,7 @@ public class LMforWhiteBR
         //incremPly is the recorded user input for the change from the current index to the new index
         if (Math.Abs(incremPly) == 2)   //User wants Castling -- check conditions for legal castling
         {
-            valueOPatCurLoc = Convert.ToInt32(Gv.legalBoard[curLoc] >> 6) & 1;
+            valueOPatCurLoc = (Gv.legalBoard[curLoc] >> 6) & 1;
             if (valueOPatCurLoc == 0)
             {
                 Gv.ReasonForInvalidMove = "Reason: Castling - White King is not in Original Position.";
@@ -447,7 +447,7 @@ public class LMforWhiteBR
                     case 9:   //Down Right
                         // Example: bishop on 22 stepping 9: the call for 40 reads square 31. If 31
                         // holds a piece, the ray was blocked before reaching 40.
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))
                         {
@@ -461,7 +461,7 @@ public class LMforWhiteBR
                         break;
 
                     case 11:   //Down Left
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))
                         {
@@ -474,7 +474,7 @@ public class LMforWhiteBR
 
                     case -11:   //Up Right
                         // For negative steps the square behind newLoc is newLoc + |incremPly|.
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
 
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {
@@ -486,7 +486,7 @@ public class LMforWhiteBR
                         break;
 
                     case -9:    //Up Left
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
 
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {
@@ -504,7 +504,7 @@ public class LMforWhiteBR
                 switch (incremPly)
                 {
                     case 1:   //Down move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);   
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];   
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))   //Down move
                         {
@@ -516,7 +516,7 @@ public class LMforWhiteBR
                         break;
 
                     case 10:   //Right move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))
                         {
@@ -528,7 +528,7 @@ public class LMforWhiteBR
                         break;
 
                     case -1:    //Up move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
                         
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {
@@ -540,7 +540,7 @@ public class LMforWhiteBR
                         break;
 
                     case -10:    //Left move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
 
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {
@@ -559,7 +559,7 @@ public class LMforWhiteBR
                 {
                     //Queen moves down
                     case 1:   //Down or ... move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))
                         {
@@ -571,7 +571,7 @@ public class LMforWhiteBR
                         break;
 
                     case 10:   //right or ... move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))
                         {
@@ -583,7 +583,7 @@ public class LMforWhiteBR
                         break;
 
                     case 9:    //Down right or ... move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))
                         {
@@ -595,7 +595,7 @@ public class LMforWhiteBR
                         break;
 
                     case 11:    //Down Left or ... move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc - incremPly]);
+                        curlocSquareBits = Gv.legalBoard[newLoc - incremPly];
 
                         if ((curlocSquareBits > 0) && ((newLoc - incremPly) != curLoc))
                         {
@@ -608,7 +608,7 @@ public class LMforWhiteBR
 
                     //Queen moves up
                     case -1:    //Up or .. move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
 
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {
@@ -620,7 +620,7 @@ public class LMforWhiteBR
                         break;
 
                     case -10:    //Left
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
 
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {
@@ -632,7 +632,7 @@ public class LMforWhiteBR
                         break;
 
                     case -9:    //Up right or ... move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
 
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {
@@ -644,7 +644,7 @@ public class LMforWhiteBR
                         break;
 
                     case -11:    //Up left move
-                        curlocSquareBits = Convert.ToInt32(Gv.legalBoard[newLoc + Math.Abs(incremPly)]);
+                        curlocSquareBits = Gv.legalBoard[newLoc + Math.Abs(incremPly)];
 
                         if ((curlocSquareBits > 0) && ((newLoc + Math.Abs(incremPly)) != curLoc))
                         {

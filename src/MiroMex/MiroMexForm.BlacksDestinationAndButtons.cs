@@ -291,7 +291,7 @@ namespace MiroMex
             if (!chessboardHasBeenScanned)
             {
                 SolveCP.BackColor = Color.Red;
-                MessageBeep(0x00000030);
+                MessageBeep(MB_ICONWARNING);
                 ReasonMsg reason = new ReasonMsg();
                 reason.ReasonText.Text = $"               Please Scan Chessboard";
                 reason.ShowDialog();
@@ -451,7 +451,7 @@ namespace MiroMex
             ErrorInScan = CPL.ChessPieceLocations(Gv.valueOfSquares);
             if (ErrorInScan)
             {              
-                MessageBeep(0x00000030);
+                MessageBeep(MB_ICONWARNING);
                 ReasonMsg reason = new ReasonMsg();
                 reason.StartPosition = FormStartPosition.Manual;
                 reason.Location = new Point(Gv.MBLocX - 72, Gv.MBLocY + 94);

@@ -13,7 +13,7 @@ namespace MiroMex
         private void UserChallengeFunction(object sender, EventArgs e)
         {
             AlertMsg.Visible = false;
-            MessageBeep(48);
+            MessageBeep(MB_ICONWARNING);
             // Offsets from the Restore button's screen position captured at load, so the dialog
             // opens next to that button.
             var dlg2 = new MsgBoxYN() { StartPosition = FormStartPosition.Manual, Location = new Point(Gv.MBLocX - 6, Gv.MBLocY + 94) };

@@ -65,198 +65,198 @@ namespace MiroMex
             // Each square needs three steps: drop the picture, set the force-repaint flag, and
             // clear the insert-image flag. If the insert flag were left set, an occupied image
             // could be drawn back onto a square the model now holds as 0.
-            A1.Image = (Image)null;
+            A1.Image = null;
             // The force and insert flags are static on MiroMexForm, so they are shared by every
             // instance of the form.
             MiroMexForm.forceA1repaint = true;
             MiroMexForm.insertImageA1 = false;
-            B1.Image = (Image)null;
+            B1.Image = null;
             MiroMexForm.forceB1repaint = true;
             MiroMexForm.insertImageB1 = false;
-            C1.Image = (Image)null;
+            C1.Image = null;
             MiroMexForm.forceC1repaint = true;
             MiroMexForm.insertImageC1 = false;
-            D1.Image = (Image)null;
+            D1.Image = null;
             MiroMexForm.forceD1repaint = true;
             MiroMexForm.insertImageD1 = false;
-            E1.Image = (Image)null;
+            E1.Image = null;
             MiroMexForm.forceE1repaint = true;
             MiroMexForm.insertImageE1 = false;
-            F1.Image = (Image)null;
+            F1.Image = null;
             MiroMexForm.forceF1repaint = true;
             MiroMexForm.insertImageF1 = false;
-            G1.Image = (Image)null;
+            G1.Image = null;
             MiroMexForm.forceG1repaint = true;
             MiroMexForm.insertImageG1 = false;
-            H1.Image = (Image)null;
+            H1.Image = null;
             MiroMexForm.forceH1repaint = true;
             MiroMexForm.insertImageH1 = false;
-            A2.Image = (Image)null;
+            A2.Image = null;
             MiroMexForm.forceA2repaint = true;
             MiroMexForm.insertImageA2 = false;
-            B2.Image = (Image)null;
+            B2.Image = null;
             MiroMexForm.forceB2repaint = true;
             MiroMexForm.insertImageB2 = false;
-            C2.Image = (Image)null;
+            C2.Image = null;
             MiroMexForm.forceC2repaint = true;
             MiroMexForm.insertImageC2 = false;
-            D2.Image = (Image)null;
+            D2.Image = null;
             MiroMexForm.forceD2repaint = true;
             MiroMexForm.insertImageD2 = false;
-            E2.Image = (Image)null;
+            E2.Image = null;
             MiroMexForm.forceE2repaint = true;
             MiroMexForm.insertImageE2 = false;
-            F2.Image = (Image)null;
+            F2.Image = null;
             MiroMexForm.forceF2repaint = true;
             MiroMexForm.insertImageF2 = false;
-            G2.Image = (Image)null;
+            G2.Image = null;
             MiroMexForm.forceG2repaint = true;
             MiroMexForm.insertImageG2 = false;
-            H2.Image = (Image)null;
+            H2.Image = null;
             MiroMexForm.forceH2repaint = true;
             MiroMexForm.insertImageH2 = false;
-            A3.Image = (Image)null;
+            A3.Image = null;
             MiroMexForm.forceA3repaint = true;
             MiroMexForm.insertImageA3 = false;
-            B3.Image = (Image)null;
+            B3.Image = null;
             MiroMexForm.forceB3repaint = true;
             MiroMexForm.insertImageB3 = false;
-            C3.Image = (Image)null;
+            C3.Image = null;
             MiroMexForm.forceC3repaint = true;
             MiroMexForm.insertImageC3 = false;
-            D3.Image = (Image)null;
+            D3.Image = null;
             MiroMexForm.forceD3repaint = true;
             MiroMexForm.insertImageD3 = false;
-            E3.Image = (Image)null;
+            E3.Image = null;
             MiroMexForm.forceE3repaint = true;
             MiroMexForm.insertImageE3 = false;
-            F3.Image = (Image)null;
+            F3.Image = null;
             MiroMexForm.forceF3repaint = true;
             MiroMexForm.insertImageF3 = false;
-            G3.Image = (Image)null;
+            G3.Image = null;
             MiroMexForm.forceG3repaint = true;
             MiroMexForm.insertImageG3 = false;
-            H3.Image = (Image)null;
+            H3.Image = null;
             MiroMexForm.forceH3repaint = true;
             MiroMexForm.insertImageH3 = false;
-            A4.Image = (Image)null;
+            A4.Image = null;
             MiroMexForm.forceA4repaint = true;
             MiroMexForm.insertImageA4 = false;
-            B4.Image = (Image)null;
+            B4.Image = null;
             MiroMexForm.forceB4repaint = true;
             MiroMexForm.insertImageB4 = false;
-            C4.Image = (Image)null;
+            C4.Image = null;
             MiroMexForm.forceC4repaint = true;
             MiroMexForm.insertImageC4 = false;
-            D4.Image = (Image)null;
+            D4.Image = null;
             MiroMexForm.forceD4repaint = true;
             MiroMexForm.insertImageD4 = false;
-            E4.Image = (Image)null;
+            E4.Image = null;
             MiroMexForm.forceE4repaint = true;
             MiroMexForm.insertImageE4 = false;
-            F4.Image = (Image)null;
+            F4.Image = null;
             MiroMexForm.forceF4repaint = true;
             MiroMexForm.insertImageF4 = false;
-            G4.Image = (Image)null;
+            G4.Image = null;
             MiroMexForm.forceG4repaint = true;
             MiroMexForm.insertImageG4 = false;
-            H4.Image = (Image)null;
+            H4.Image = null;
             MiroMexForm.forceH4repaint = true;
             MiroMexForm.insertImageH4 = false;
-            A5.Image = (Image)null;
+            A5.Image = null;
             MiroMexForm.forceA5repaint = true;
             MiroMexForm.insertImageA5 = false;
-            B5.Image = (Image)null;
+            B5.Image = null;
             MiroMexForm.forceB5repaint = true;
             MiroMexForm.insertImageB5 = false;
-            C5.Image = (Image)null;
+            C5.Image = null;
             MiroMexForm.forceC5repaint = true;
             MiroMexForm.insertImageC5 = false;
-            D5.Image = (Image)null;
+            D5.Image = null;
             MiroMexForm.forceD5repaint = true;
             MiroMexForm.insertImageD5 = false;
-            E5.Image = (Image)null;
+            E5.Image = null;
             MiroMexForm.forceE5repaint = true;
             MiroMexForm.insertImageE5 = false;
-            F5.Image = (Image)null;
+            F5.Image = null;
             MiroMexForm.forceF5repaint = true;
             MiroMexForm.insertImageF5 = false;
-            G5.Image = (Image)null;
+            G5.Image = null;
             MiroMexForm.forceG5repaint = true;
             MiroMexForm.insertImageG5 = false;
-            H5.Image = (Image)null;
+            H5.Image = null;
             MiroMexForm.forceH5repaint = true;
             MiroMexForm.insertImageH5 = false;
-            A6.Image = (Image)null;
+            A6.Image = null;
             MiroMexForm.forceA6repaint = true;
             MiroMexForm.insertImageA6 = false;
-            B6.Image = (Image)null;
+            B6.Image = null;
             MiroMexForm.forceB6repaint = true;
             MiroMexForm.insertImageB6 = false;
-            C6.Image = (Image)null;
+            C6.Image = null;
             MiroMexForm.forceC6repaint = true;
             MiroMexForm.insertImageC6 = false;
-            D6.Image = (Image)null;
+            D6.Image = null;
             MiroMexForm.forceD6repaint = true;
             MiroMexForm.insertImageD6 = false;
-            E6.Image = (Image)null;
+            E6.Image = null;
             MiroMexForm.forceE6repaint = true;
             MiroMexForm.insertImageE6 = false;
-            F6.Image = (Image)null;
+            F6.Image = null;
             MiroMexForm.forceF6repaint = true;
             MiroMexForm.insertImageF6 = false;
-            G6.Image = (Image)null;
+            G6.Image = null;
             MiroMexForm.forceG6repaint = true;
             MiroMexForm.insertImageG6 = false;
-            H6.Image = (Image)null;
+            H6.Image = null;
             MiroMexForm.forceH6repaint = true;
             MiroMexForm.insertImageH6 = false;
-            A7.Image = (Image)null;
+            A7.Image = null;
             MiroMexForm.forceA7repaint = true;
             MiroMexForm.insertImageA7 = false;
-            B7.Image = (Image)null;
+            B7.Image = null;
             MiroMexForm.forceB7repaint = true;
             MiroMexForm.insertImageB7 = false;
-            C7.Image = (Image)null;
+            C7.Image = null;
             MiroMexForm.forceC7repaint = true;
             MiroMexForm.insertImageC7 = false;
-            D7.Image = (Image)null;
+            D7.Image = null;
             MiroMexForm.forceD7repaint = true;
             MiroMexForm.insertImageD7 = false;
-            E7.Image = (Image)null;
+            E7.Image = null;
             MiroMexForm.forceE7repaint = true;
             MiroMexForm.insertImageE7 = false;
-            F7.Image = (Image)null;
+            F7.Image = null;
             MiroMexForm.forceF7repaint = true;
             MiroMexForm.insertImageF7 = false;
-            G7.Image = (Image)null;
+            G7.Image = null;
             MiroMexForm.forceG7repaint = true;
             MiroMexForm.insertImageG7 = false;
-            H7.Image = (Image)null;
+            H7.Image = null;
             MiroMexForm.forceH7repaint = true;
             MiroMexForm.insertImageH7 = false;
-            A8.Image = (Image)null;
+            A8.Image = null;
             MiroMexForm.forceA8repaint = true;
             MiroMexForm.insertImageA8 = false;
-            B8.Image = (Image)null;
+            B8.Image = null;
             MiroMexForm.forceB8repaint = true;
             MiroMexForm.insertImageB8 = false;
-            C8.Image = (Image)null;
+            C8.Image = null;
             MiroMexForm.forceC8repaint = true;
             MiroMexForm.insertImageC8 = false;
-            D8.Image = (Image)null;
+            D8.Image = null;
             MiroMexForm.forceD8repaint = true;
             MiroMexForm.insertImageD8 = false;
-            E8.Image = (Image)null;
+            E8.Image = null;
             MiroMexForm.forceE8repaint = true;
             MiroMexForm.insertImageE8 = false;
-            F8.Image = (Image)null;
+            F8.Image = null;
             MiroMexForm.forceF8repaint = true;
             MiroMexForm.insertImageF8 = false;
-            G8.Image = (Image)null;
+            G8.Image = null;
             MiroMexForm.forceG8repaint = true;
             MiroMexForm.insertImageG8 = false;
-            H8.Image = (Image)null;
+            H8.Image = null;
             MiroMexForm.forceH8repaint = true;
             MiroMexForm.insertImageH8 = false;
             // Refresh repaints the Clear button at once rather than waiting for the next paint
@@ -314,322 +314,322 @@ namespace MiroMex
                     case 1:
                         // This uses the same three steps per square as the full clear in ClearCB.
                         // Both must list all sixty-four squares in the same A1-to-H8 order.
-                        A1.Image = (Image)null;
+                        A1.Image = null;
                         MiroMexForm.forceA1repaint = true;
                         MiroMexForm.insertImageA1 = false;
                         break;
                     case 2:
-                        B1.Image = (Image)null;
+                        B1.Image = null;
                         MiroMexForm.forceB1repaint = true;
                         MiroMexForm.insertImageB1 = false;
                         break;
                     case 3:
-                        C1.Image = (Image)null;
+                        C1.Image = null;
                         MiroMexForm.forceC1repaint = true;
                         MiroMexForm.insertImageC1 = false;
                         break;
                     case 4:
-                        D1.Image = (Image)null;
+                        D1.Image = null;
                         MiroMexForm.forceD1repaint = true;
                         MiroMexForm.insertImageD1 = false;
                         break;
                     case 5:
-                        E1.Image = (Image)null;
+                        E1.Image = null;
                         MiroMexForm.forceE1repaint = true;
                         MiroMexForm.insertImageE1 = false;
                         break;
                     case 6:
-                        F1.Image = (Image)null;
+                        F1.Image = null;
                         MiroMexForm.forceF1repaint = true;
                         MiroMexForm.insertImageF1 = false;
                         break;
                     case 7:
-                        G1.Image = (Image)null;
+                        G1.Image = null;
                         MiroMexForm.forceG1repaint = true;
                         MiroMexForm.insertImageG1 = false;
                         break;
                     case 8:
-                        H1.Image = (Image)null;
+                        H1.Image = null;
                         MiroMexForm.forceH1repaint = true;
                         MiroMexForm.insertImageH1 = false;
                         break;
                     case 9:
-                        A2.Image = (Image)null;
+                        A2.Image = null;
                         MiroMexForm.forceA2repaint = true;
                         MiroMexForm.insertImageA2 = false;
                         break;
                     case 10:
-                        B2.Image = (Image)null;
+                        B2.Image = null;
                         MiroMexForm.forceB2repaint = true;
                         MiroMexForm.insertImageB2 = false;
                         break;
                     case 11:
-                        C2.Image = (Image)null;
+                        C2.Image = null;
                         MiroMexForm.forceC2repaint = true;
                         MiroMexForm.insertImageC2 = false;
                         break;
                     case 12:
-                        D2.Image = (Image)null;
+                        D2.Image = null;
                         MiroMexForm.forceD2repaint = true;
                         MiroMexForm.insertImageD2 = false;
                         break;
                     case 13:
-                        E2.Image = (Image)null;
+                        E2.Image = null;
                         MiroMexForm.forceE2repaint = true;
                         MiroMexForm.insertImageE2 = false;
                         break;
                     case 14:
-                        F2.Image = (Image)null;
+                        F2.Image = null;
                         MiroMexForm.forceF2repaint = true;
                         MiroMexForm.insertImageF2 = false;
                         break;
                     case 15:
-                        G2.Image = (Image)null;
+                        G2.Image = null;
                         MiroMexForm.forceG2repaint = true;
                         MiroMexForm.insertImageG2 = false;
                         break;
                     case 16:
-                        H2.Image = (Image)null;
+                        H2.Image = null;
                         MiroMexForm.forceH2repaint = true;
                         MiroMexForm.insertImageH2 = false;
                         break;
                     case 17:
-                        A3.Image = (Image)null;
+                        A3.Image = null;
                         MiroMexForm.forceA3repaint = true;
                         MiroMexForm.insertImageA3 = false;
                         break;
                     case 18:
-                        B3.Image = (Image)null;
+                        B3.Image = null;
                         MiroMexForm.forceB3repaint = true;
                         MiroMexForm.insertImageB3 = false;
                         break;
                     case 19:
-                        C3.Image = (Image)null;
+                        C3.Image = null;
                         MiroMexForm.forceC3repaint = true;
                         MiroMexForm.insertImageC3 = false;
                         break;
                     case 20:
-                        D3.Image = (Image)null;
+                        D3.Image = null;
                         MiroMexForm.forceD3repaint = true;
                         MiroMexForm.insertImageD3 = false;
                         break;
                     case 21:
-                        E3.Image = (Image)null;
+                        E3.Image = null;
                         MiroMexForm.forceE3repaint = true;
                         MiroMexForm.insertImageE3 = false;
                         break;
                     case 22:
-                        F3.Image = (Image)null;
+                        F3.Image = null;
                         MiroMexForm.forceF3repaint = true;
                         MiroMexForm.insertImageF3 = false;
                         break;
                     case 23:
-                        G3.Image = (Image)null;
+                        G3.Image = null;
                         MiroMexForm.forceG3repaint = true;
                         MiroMexForm.insertImageG3 = false;
                         break;
                     case 24:
-                        H3.Image = (Image)null;
+                        H3.Image = null;
                         MiroMexForm.forceH3repaint = true;
                         MiroMexForm.insertImageH3 = false;
                         break;
                     case 25:
-                        A4.Image = (Image)null;
+                        A4.Image = null;
                         MiroMexForm.forceA4repaint = true;
                         MiroMexForm.insertImageA4 = false;
                         break;
                     case 26:
-                        B4.Image = (Image)null;
+                        B4.Image = null;
                         MiroMexForm.forceB4repaint = true;
                         MiroMexForm.insertImageB4 = false;
                         break;
                     case 27:
-                        C4.Image = (Image)null;
+                        C4.Image = null;
                         MiroMexForm.forceC4repaint = true;
                         MiroMexForm.insertImageC4 = false;
                         break;
                     case 28:
-                        D4.Image = (Image)null;
+                        D4.Image = null;
                         MiroMexForm.forceD4repaint = true;
                         MiroMexForm.insertImageD4 = false;
                         break;
                     case 29:
-                        E4.Image = (Image)null;
+                        E4.Image = null;
                         MiroMexForm.forceE4repaint = true;
                         MiroMexForm.insertImageE4 = false;
                         break;
                     case 30:
-                        F4.Image = (Image)null;
+                        F4.Image = null;
                         MiroMexForm.forceF4repaint = true;
                         MiroMexForm.insertImageF4 = false;
                         break;
                     case 31:
-                        G4.Image = (Image)null;
+                        G4.Image = null;
                         MiroMexForm.forceG4repaint = true;
                         MiroMexForm.insertImageG4 = false;
                         break;
                     case 32:
-                        H4.Image = (Image)null;
+                        H4.Image = null;
                         MiroMexForm.forceH4repaint = true;
                         MiroMexForm.insertImageH4 = false;
                         break;
                     case 33:
-                        A5.Image = (Image)null;
+                        A5.Image = null;
                         MiroMexForm.forceA5repaint = true;
                         MiroMexForm.insertImageA5 = false;
                         break;
                     case 34:
-                        B5.Image = (Image)null;
+                        B5.Image = null;
                         MiroMexForm.forceB5repaint = true;
                         MiroMexForm.insertImageB5 = false;
                         break;
                     case 35:
-                        C5.Image = (Image)null;
+                        C5.Image = null;
                         MiroMexForm.forceC5repaint = true;
                         MiroMexForm.insertImageC5 = false;
                         break;
                     case 36:
-                        D5.Image = (Image)null;
+                        D5.Image = null;
                         MiroMexForm.forceD5repaint = true;
                         MiroMexForm.insertImageD5 = false;
                         break;
                     case 37:
-                        E5.Image = (Image)null;
+                        E5.Image = null;
                         MiroMexForm.forceE5repaint = true;
                         MiroMexForm.insertImageE5 = false;
                         break;
                     case 38:
-                        F5.Image = (Image)null;
+                        F5.Image = null;
                         MiroMexForm.forceF5repaint = true;
                         MiroMexForm.insertImageF5 = false;
                         break;
                     case 39:
-                        G5.Image = (Image)null;
+                        G5.Image = null;
                         MiroMexForm.forceG5repaint = true;
                         MiroMexForm.insertImageG5 = false;
                         break;
                     case 40:
-                        H5.Image = (Image)null;
+                        H5.Image = null;
                         MiroMexForm.forceH5repaint = true;
                         MiroMexForm.insertImageH5 = false;
                         break;
                     case 41:
-                        A6.Image = (Image)null;
+                        A6.Image = null;
                         MiroMexForm.forceA6repaint = true;
                         MiroMexForm.insertImageA6 = false;
                         break;
                     case 42:
-                        B6.Image = (Image)null;
+                        B6.Image = null;
                         MiroMexForm.forceB6repaint = true;
                         MiroMexForm.insertImageB6 = false;
                         break;
                     case 43:
-                        C6.Image = (Image)null;
+                        C6.Image = null;
                         MiroMexForm.forceC6repaint = true;
                         MiroMexForm.insertImageC6 = false;
                         break;
                     case 44:
-                        D6.Image = (Image)null;
+                        D6.Image = null;
                         MiroMexForm.forceD6repaint = true;
                         MiroMexForm.insertImageD6 = false;
                         break;
                     case 45:
-                        E6.Image = (Image)null;
+                        E6.Image = null;
                         MiroMexForm.forceE6repaint = true;
                         MiroMexForm.insertImageE6 = false;
                         break;
                     case 46:
-                        F6.Image = (Image)null;
+                        F6.Image = null;
                         MiroMexForm.forceF6repaint = true;
                         MiroMexForm.insertImageF6 = false;
                         break;
                     case 47:
-                        G6.Image = (Image)null;
+                        G6.Image = null;
                         MiroMexForm.forceG6repaint = true;
                         MiroMexForm.insertImageG6 = false;
                         break;
                     case 48:
-                        H6.Image = (Image)null;
+                        H6.Image = null;
                         MiroMexForm.forceH6repaint = true;
                         MiroMexForm.insertImageH6 = false;
                         break;
                     case 49:
-                        A7.Image = (Image)null;
+                        A7.Image = null;
                         MiroMexForm.forceA7repaint = true;
                         MiroMexForm.insertImageA7 = false;
                         break;
                     case 50:
-                        B7.Image = (Image)null;
+                        B7.Image = null;
                         MiroMexForm.forceB7repaint = true;
                         MiroMexForm.insertImageB7 = false;
                         break;
                     case 51:
-                        C7.Image = (Image)null;
+                        C7.Image = null;
                         MiroMexForm.forceC7repaint = true;
                         MiroMexForm.insertImageC7 = false;
                         break;
                     case 52:
-                        D7.Image = (Image)null;
+                        D7.Image = null;
                         MiroMexForm.forceD7repaint = true;
                         MiroMexForm.insertImageD7 = false;
                         break;
                     case 53:
-                        E7.Image = (Image)null;
+                        E7.Image = null;
                         MiroMexForm.forceE7repaint = true;
                         MiroMexForm.insertImageE7 = false;
                         break;
                     case 54:
-                        F7.Image = (Image)null;
+                        F7.Image = null;
                         MiroMexForm.forceF7repaint = true;
                         MiroMexForm.insertImageF7 = false;
                         break;
                     case 55:
-                        G7.Image = (Image)null;
+                        G7.Image = null;
                         MiroMexForm.forceG7repaint = true;
                         MiroMexForm.insertImageG7 = false;
                         break;
                     case 56:
-                        H7.Image = (Image)null;
+                        H7.Image = null;
                         MiroMexForm.forceH7repaint = true;
                         MiroMexForm.insertImageH7 = false;
                         break;
                     case 57:
-                        A8.Image = (Image)null;
+                        A8.Image = null;
                         MiroMexForm.forceA8repaint = true;
                         MiroMexForm.insertImageA8 = false;
                         break;
                     case 58:
-                        B8.Image = (Image)null;
+                        B8.Image = null;
                         MiroMexForm.forceB8repaint = true;
                         MiroMexForm.insertImageB8 = false;
                         break;
                     case 59:
-                        C8.Image = (Image)null;
+                        C8.Image = null;
                         MiroMexForm.forceC8repaint = true;
                         MiroMexForm.insertImageC8 = false;
                         break;
                     case 60:
-                        D8.Image = (Image)null;
+                        D8.Image = null;
                         MiroMexForm.forceD8repaint = true;
                         MiroMexForm.insertImageD8 = false;
                         break;
                     case 61:
-                        E8.Image = (Image)null;
+                        E8.Image = null;
                         MiroMexForm.forceE8repaint = true;
                         MiroMexForm.insertImageE8 = false;
                         break;
                     case 62:
-                        F8.Image = (Image)null;
+                        F8.Image = null;
                         MiroMexForm.forceF8repaint = true;
                         MiroMexForm.insertImageF8 = false;
                         break;
                     case 63:
-                        G8.Image = (Image)null;
+                        G8.Image = null;
                         MiroMexForm.forceG8repaint = true;
                         MiroMexForm.insertImageG8 = false;
                         break;
                     case 64:
-                        H8.Image = (Image)null;
+                        H8.Image = null;
                         MiroMexForm.forceH8repaint = true;
                         MiroMexForm.insertImageH8 = false;
                         break;

@@ -683,7 +683,7 @@ namespace MiroMex
                     // ShowDialog blocks until the user closes it, so the square is emptied only
                     // after the dialog is dismissed.
                     case 1:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         // The dialog is positioned relative to Gv.MBLocX and Gv.MBLocY with a
                         // fixed offset of -72 and +94. For example, MBLocX 400 and MBLocY 300
                         // place it at (328, 394).
@@ -706,7 +706,7 @@ namespace MiroMex
                     // Same refusal as square 1, for B1. Each case declares its own dialog variable
                     // because all cases share one switch scope.
                     case 2:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg1 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -720,7 +720,7 @@ namespace MiroMex
                         forceB1repaint = true;
                         break;
                     case 3:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg2 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -734,7 +734,7 @@ namespace MiroMex
                         forceC1repaint = true;
                         break;
                     case 4:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg3 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -748,7 +748,7 @@ namespace MiroMex
                         forceD1repaint = true;
                         break;
                     case 5:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg4 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -762,7 +762,7 @@ namespace MiroMex
                         forceE1repaint = true;
                         break;
                     case 6:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg5 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -776,7 +776,7 @@ namespace MiroMex
                         forceF1repaint = true;
                         break;
                     case 7:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg6 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -790,7 +790,7 @@ namespace MiroMex
                         forceG1repaint = true;
                         break;
                     case 8:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg7 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1009,7 +1009,7 @@ namespace MiroMex
                     // Rank 8 (squares 57..64) is refused with a shorter message than rank 1. The
                     // model entry and the image are still cleared in the same way.
                     case 57:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg8 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1025,7 +1025,7 @@ namespace MiroMex
                         forceA8repaint = true;
                         break;
                     case 58:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg9 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1039,7 +1039,7 @@ namespace MiroMex
                         forceB8repaint = true;
                         break;
                     case 59:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg10 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1053,7 +1053,7 @@ namespace MiroMex
                         forceC8repaint = true;
                         break;
                     case 60:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg11 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1067,7 +1067,7 @@ namespace MiroMex
                         forceD8repaint = true;
                         break;
                     case 61:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg12 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1081,7 +1081,7 @@ namespace MiroMex
                         forceE8repaint = true;
                         break;
                     case 62:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg13 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1095,7 +1095,7 @@ namespace MiroMex
                         forceF8repaint = true;
                         break;
                     case 63:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg14 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -1109,7 +1109,7 @@ namespace MiroMex
                         forceG8repaint = true;
                         break;
                     case 64:
-                        MessageBeep(0x30);
+                        MessageBeep(MB_ICONWARNING);
                         ReasonMsg ReasonMsg15 = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,

@@ -226,7 +226,7 @@ namespace MiroMex
                     case 61:
                         // The E8 branch asks first, then draws the king, so the stored value is
                         // settled before the image and repaint flag are set.
-                        MessageBeep(48u);
+                        MessageBeep(MB_ICONWARNING);
                         // The dialog is placed at a fixed offset from the shared message-box
                         // origin Gv.MBLocX/MBLocY, (-6, +94), and shown modally. The answer is
                         // read from Gv.YesNoResult, not from a DialogResult.
@@ -693,7 +693,7 @@ namespace MiroMex
                         break;
                     case 57:
                         // A8 is square 57: (8 - 1) * 8 + 1.
-                        MessageBeep(48u);
+                        MessageBeep(MB_ICONWARNING);
                         MsgBoxYN a8YesNo = new MsgBoxYN() {
                             StartPosition = FormStartPosition.Manual,
                             Location = new Point(Gv.MBLocX - 6, Gv.MBLocY + 94)
@@ -728,7 +728,7 @@ namespace MiroMex
                         break;
                     case 64:
                         // H8 is square 64: (8 - 1) * 8 + 8. Same question and values as for A8.
-                        MessageBeep(48u);
+                        MessageBeep(MB_ICONWARNING);
                         MsgBoxYN h8YesNo = new MsgBoxYN() {
                             StartPosition = FormStartPosition.Manual,
                             Location = new Point(Gv.MBLocX - 6, Gv.MBLocY + 94)

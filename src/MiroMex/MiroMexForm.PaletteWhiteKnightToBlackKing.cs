@@ -425,7 +425,7 @@ namespace MiroMex
                     case 1:
                         // Rank 1 squares 1–8 are refused with the shorter message. Rank 8 squares
                         // 57–64 are refused with the promotion message instead.
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         // The dialog opens at a fixed offset from Gv.MBLocX and Gv.MBLocY (72 to
                         // the left, 94 below), not at a default position.
                         ReasonMsg WhitePawnReason = new ReasonMsg
@@ -447,7 +447,7 @@ namespace MiroMex
                         break;
 
                     case 2:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         // Later cases reuse the variable declared in case 1, because in C# the
                         // whole switch block shares one scope.
                         WhitePawnReason = new ReasonMsg
@@ -464,7 +464,7 @@ namespace MiroMex
                         break;
 
                     case 3:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -479,7 +479,7 @@ namespace MiroMex
                         break;
 
                     case 4:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -494,7 +494,7 @@ namespace MiroMex
                         break;
 
                     case 5:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -509,7 +509,7 @@ namespace MiroMex
                         break;
 
                     case 6:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -524,7 +524,7 @@ namespace MiroMex
                         break;
 
                     case 7:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -539,7 +539,7 @@ namespace MiroMex
                         break;
 
                     case 8:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -807,7 +807,7 @@ namespace MiroMex
                         break;
 
                     case 57:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -825,7 +825,7 @@ namespace MiroMex
                         break;
 
                     case 58:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -841,7 +841,7 @@ namespace MiroMex
                         break;
 
                     case 59:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -857,7 +857,7 @@ namespace MiroMex
                         break;
 
                     case 60:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -873,7 +873,7 @@ namespace MiroMex
                         break;
 
                     case 61:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -889,7 +889,7 @@ namespace MiroMex
                         break;
 
                     case 62:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -905,7 +905,7 @@ namespace MiroMex
                         break;
 
                     case 63:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,
@@ -921,7 +921,7 @@ namespace MiroMex
                         break;
 
                     case 64:
-                        MessageBeep(48);
+                        MessageBeep(MB_ICONWARNING);
                         WhitePawnReason = new ReasonMsg
                         {
                             StartPosition = FormStartPosition.Manual,

@@ -353,7 +353,7 @@ namespace MiroMex
                     // Only square 1 (A1) and square 8 (H1) ask the question. A rook placed on any
                     // other square keeps the plain code 5 written before the switch.
                     case 1:
-                        MessageBeep(0x00000030);
+                        MessageBeep(MB_ICONWARNING);
                         // WinForms honours Location only when StartPosition is Manual. The box is
                         // placed 6 pixels left of and 94 pixels below the Gv.MBLocX/Gv.MBLocY
                         // reference point.
@@ -415,7 +415,7 @@ namespace MiroMex
                         forceG1repaint = true;
                         break;
                     case 8:
-                        MessageBeep(0x00000030);
+                        MessageBeep(MB_ICONWARNING);
                         MsgBoxYN W_RH1 = new()
                         {
                             StartPosition = FormStartPosition.Manual,

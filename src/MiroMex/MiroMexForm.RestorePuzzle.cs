@@ -12,7 +12,7 @@ namespace MiroMex {
 
             // A square handler restores the puzzle after an invalid key-move pick: say why, and end the pick.
             if (sender == null && Gv.UserChallenged) {
-                MessageBeep(0x30);
+                MessageBeep(MB_ICONWARNING);
                 ReasonMsg reason = new ReasonMsg { StartPosition = FormStartPosition.Manual, Location = new Point(Gv.MBLocX - 46, Gv.MBLocY + 94) };
                 reason.ReasonText.Text = Gv.ReasonForInvalidMove;
                 reason.ShowDialog();
@@ -27,7 +27,7 @@ namespace MiroMex {
             ClearCB.BackColor = Color.SpringGreen;
 
             if (!puzzleHasBeenSaved) {
-                MessageBeep(0x30);
+                MessageBeep(MB_ICONWARNING);
                 ReasonMsg RMsg = new ReasonMsg {
                     StartPosition = FormStartPosition.Manual,
                     Location = new Point(Gv.MBLocX - 46, Gv.MBLocY + 94)

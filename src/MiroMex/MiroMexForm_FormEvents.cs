@@ -98,7 +98,7 @@ public partial class MiroMexForm : System.Windows.Forms.Form
         &&  Gv.UserChallenged == false)                  // No chessboard has been scanned
         {
             SolveCP.BackColor = Color.Red;
-            MessageBeep(0x00000030);
+            MessageBeep(MB_ICONWARNING);
 
             ReasonMsg ReasonMsg = new ReasonMsg();
             ReasonMsg.StartPosition = FormStartPosition.Manual;
@@ -141,7 +141,7 @@ public partial class MiroMexForm : System.Windows.Forms.Form
         &&  Gv.UserChallenged == false)                  // No chessboard has been scanned
         {
             SolveCP.BackColor = Color.Red;
-            MessageBeep(0x00000030);
+            MessageBeep(MB_ICONWARNING);
 
             ReasonMsg ReasonMsg = new ReasonMsg();
             ReasonMsg.StartPosition = FormStartPosition.Manual;
