@@ -117,7 +117,7 @@ public static class CAT // Combine Attack Tables
 			// The increment is the last statement, so the condition sees the index of the next
 			// element to copy. After 0..79 it reaches 80 and the loop ends.
 			squareIndex++;
-		} while (squareIndex < 80);
+		} while (squareIndex < Constants.MaxNumOfSquares);
 
 		// Must reset to 0: the queen loop left the counter at 80. Because of the do-while form,
 		// skipping this would index element 80 at once instead of running zero times.
@@ -210,7 +210,7 @@ public static class CAT // Combine Attack Tables
 			Gv.rookAttackTable[79, squareIndex] = RAT.rookSquare79[squareIndex];
 			// Ends with squareIndex at 80, which the bishop loop below has to clear.
 			squareIndex++;
-		} while (squareIndex < 80);
+		} while (squareIndex < Constants.MaxNumOfSquares);
 
 		// Reset needed for the same reason as the earlier loops; the rook copy left the counter at
 		// 80.
@@ -302,7 +302,7 @@ public static class CAT // Combine Attack Tables
 			// After this increment the counter can be 80, and the loop exits with that value still
 			// stored in the field.
 			squareIndex++;
-		} while (squareIndex < 80);
+		} while (squareIndex < Constants.MaxNumOfSquares);
 
 		// Reset before the knight copy; the bishop loop left the counter at 80.
 		squareIndex = 0;
@@ -392,7 +392,7 @@ public static class CAT // Combine Attack Tables
 			Gv.knightAttackTable[78, squareIndex] = NAT.knightSquare78[squareIndex];
 			Gv.knightAttackTable[79, squareIndex] = NAT.knightSquare79[squareIndex];
 			squareIndex++;
-		} while (squareIndex < 80);
+		} while (squareIndex < Constants.MaxNumOfSquares);
 
 		// Reset before the king copy; the knight loop left the counter at 80.
 		squareIndex = 0;
@@ -480,7 +480,7 @@ public static class CAT // Combine Attack Tables
 			Gv.kingAttackTable[78, squareIndex] = KAT.kingSquare78[squareIndex];
 			Gv.kingAttackTable[79, squareIndex] = KAT.kingSquare79[squareIndex];
 			squareIndex++;
-		} while (squareIndex < 80);
+		} while (squareIndex < Constants.MaxNumOfSquares);
 
 		// Reset before the white pawn copy; the king loop left the counter at 80.
 		squareIndex = 0;
@@ -571,7 +571,7 @@ public static class CAT // Combine Attack Tables
 			Gv.whitePawnAttackTable[78, squareIndex] = WPAT.whitePawnSquare78[squareIndex];
 			Gv.whitePawnAttackTable[79, squareIndex] = WPAT.whitePawnSquare79[squareIndex];
 			squareIndex++;
-		} while (squareIndex < 80);
+		} while (squareIndex < Constants.MaxNumOfSquares);
 
 		// Reset before the last copy; the white pawn loop left the counter at 80.
 		squareIndex = 0;
@@ -662,6 +662,6 @@ public static class CAT // Combine Attack Tables
 			// Last increment of the method. Any later call still works, because every loop resets
 			// the counter to 0 before it starts.
 			squareIndex++;
-		} while (squareIndex < 80);
+		} while (squareIndex < Constants.MaxNumOfSquares);
 	}
 }

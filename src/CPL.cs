@@ -27,7 +27,7 @@ public class CPL
     static int TotalBlackBishops;
     static int TotalBlackKnights;
     static int TotalBlackPawns;
-    static byte [] tBoard=new byte [80];
+    static byte [] tBoard=new byte[Constants.MaxNumOfSquares];
     static int []WhiteBishopBoardLoc= new int [BoardSquares];
     static int []BlackBishopBoardLoc=new int [BoardSquares];
 
@@ -207,7 +207,7 @@ public class CPL
             {
                 tBoard[Loop] = Gv.primaryBoard[Loop];
                 Loop++;
-            } while(Loop < 80);
+            } while(Loop < Constants.MaxNumOfSquares);
             // The result is stored at Gv.currentPly, while Ply, which is always 0 here, is passed
             // to the attack test; the two indices can differ.
             Gv.BlackKingIsInCheck[Gv.currentPly] = BKACL.BlackKingAttackedAtCurLoc(tBoard, Ply); // Ck for BlackKAACL

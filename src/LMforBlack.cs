@@ -52,7 +52,7 @@ public class LMforBlack
         {
             Gv.legalBoard[Loop] = tBoard[Loop];
             Loop++;
-        } while (Loop < 80);
+        } while (Loop < Constants.MaxNumOfSquares);
 
         curlocSquareBits = Gv.legalBoard[currentLoc];
         valueCPatCurLoc = curlocSquareBits & maskValue;

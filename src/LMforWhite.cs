@@ -46,7 +46,7 @@ public class LMforWhite
         {
             Gv.legalBoard[Loop] = tBoard[Loop];
             Loop++;
-        } while (Loop < 80);
+        } while (Loop < Constants.MaxNumOfSquares);
 
         curlocSquareBits = Gv.legalBoard[currentLoc];
         valueCPatCurLoc = curlocSquareBits & maskValue;

@@ -57,7 +57,7 @@ public class LMforWhiteBR
             Gv.legalBoard[Loop] = tBoard[Loop];
             Loop += 1;
         }
-        while (Loop < 80);       
+        while (Loop < Constants.MaxNumOfSquares);       
 
         curlocSquareBits = Gv.legalBoard[curLoc];
 

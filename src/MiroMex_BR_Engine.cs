@@ -17,7 +17,7 @@ public static void MiroMexBREngine()
 
     int i;
 
-    var tb = new byte[80];
+    var tb = new byte[Constants.MaxNumOfSquares];
 
     Gv.currentPly = 0;
     Gv.currentColor = 0;
@@ -37,7 +37,7 @@ public static void MiroMexBREngine()
         Gv.currentBoard[Gv.currentPly, i] = Gv.primaryBoard[i];
         i += 1;
     }
-    while (i < 80);
+    while (i < Constants.MaxNumOfSquares);
 
     // Per-ply counters are overwritten with the BR* snapshot so that the loops continue from the
     // stored White move instead of starting over.
@@ -61,7 +61,7 @@ public static void MiroMexBREngine()
         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
         i += 1;
     }
-    while (i < 80);
+    while (i < Constants.MaxNumOfSquares);
 
     // ----------------------------------------
 
@@ -84,7 +84,7 @@ public static void MiroMexBREngine()
         Gv.currentBoard[Gv.currentPly, i] = Gv.TestBoard[i];
         i += 1;
     }
-    while (i < 80);
+    while (i < Constants.MaxNumOfSquares);
 
     goto Label1;
 
@@ -108,7 +108,7 @@ Label0:
         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];           // redo Test board with new currentply;
         i += 1;
     }
-    while (i < 80);
+    while (i < Constants.MaxNumOfSquares);
 
     goto Label5;
 
@@ -304,7 +304,7 @@ Label5:
             Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];   // Copy original black board to Test position
             i += 1;
         }
-        while (i < 80);
+        while (i < Constants.MaxNumOfSquares);
 
         Gv.LegalMove[Gv.currentPly] = LMforBlack.TestForLegalMoveForBlack(Gv.TestBoard);                     // Test for Legal Move
 
@@ -352,7 +352,7 @@ Label6:              //   Label Added to skip button Slide ( when KING is OOB )
                     Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];   // Copy original black board to Test position
                     i += 1;
                 }
-                while (i < 80);
+                while (i < Constants.MaxNumOfSquares);
 
                 // If currentply is > 1 ( Go back to Black's Ply and Advance Pieces
 
@@ -402,7 +402,7 @@ Label6:              //   Label Added to skip button Slide ( when KING is OOB )
                         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];  // Copy original black board to Test position
                         i += 1;
                     }
-                    while (i < 80);
+                    while (i < Constants.MaxNumOfSquares);
 
                     Gv.BlackKingCurrentlyInCM[Gv.currentPly] = true;                            // Boolean for Tallying Final Sequences
 
@@ -419,7 +419,7 @@ Label6:              //   Label Added to skip button Slide ( when KING is OOB )
                         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];  // Copy original black board to Test position
                         i += 1;
                     }
-                    while (i < 80);
+                    while (i < Constants.MaxNumOfSquares);
 
                     Gv.BlackKingCurrentlyInCM[Gv.currentPly] = true;                            // Boolean for Tallying Final Sequences
 
@@ -436,7 +436,7 @@ Label6:              //   Label Added to skip button Slide ( when KING is OOB )
                         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];  // Copy original black board to Test position
                         i += 1;
                     }
-                    while (i < 80);
+                    while (i < Constants.MaxNumOfSquares);
 
                     Gv.BlackKingCurrentlyInCM[Gv.currentPly] = true;                            // Boolean for Tallying Final Sequences
 

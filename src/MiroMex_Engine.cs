@@ -23,7 +23,7 @@ public static void BrasarelEngine()
     Gv.currentPly = 0;
     Gv.currentColor = 0;
     // tb is allocated here but never read in this method.
-    var tb = new byte[80];
+    var tb = new byte[Constants.MaxNumOfSquares];
 
 
     // MateInX typed by user in Textbox
@@ -46,7 +46,7 @@ public static void BrasarelEngine()
         Gv.currentBoard[Gv.currentPly, i] = Gv.primaryBoard[i];
         i += 1;
     }
-    while (i < 80);
+    while (i < Constants.MaxNumOfSquares);
 
     var Swatch = new System.Diagnostics.Stopwatch();
     Swatch.Start();
@@ -196,7 +196,7 @@ Label5:
             Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
             i += 1;
         }
-        while (i < 80);
+        while (i < Constants.MaxNumOfSquares);
 
         Gv.dBug = true;
         Gv.WhiteKingIsInCheck[Gv.currentPly] = WKACL.WhiteKingAttackedAtCurLoc(Gv.TestBoard, Gv.currentPly);                                               // test before move, Check
@@ -252,7 +252,7 @@ Label5:
             Gv.currentBoard[Gv.currentPly, i] = Gv.TestBoard[i];
             i += 1;
         }
-        while (i < 80);
+        while (i < Constants.MaxNumOfSquares);
 
 
 
@@ -285,7 +285,7 @@ Label6:                                                   //    Label6 :  Back o
 
             i += 1;
         }
-        while (i < 80);
+        while (i < Constants.MaxNumOfSquares);
 
         goto Label11;
 
@@ -481,7 +481,7 @@ Label11:
                 Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                 i += 1;
             }
-            while (i < 80);
+            while (i < Constants.MaxNumOfSquares);
 
             Gv.LegalMove[Gv.currentPly] = LMforBlack.TestForLegalMoveForBlack(Gv.TestBoard);                                             //  Test for Legal Move 
 
@@ -529,7 +529,7 @@ GeneralBlackLegalCheck:                                   //   Label Added to sk
                             Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                             i += 1;
                         }
-                        while (i < 80);
+                        while (i < Constants.MaxNumOfSquares);
 
 
                         // If currentply = 1 (Terminate White's Ply for High reason, Brasarel Mate found)
@@ -580,7 +580,7 @@ GeneralBlackLegalCheck:                                   //   Label Added to sk
                                     Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                                     i += 1;
                                 }
-                                while (i < 80);
+                                while (i < Constants.MaxNumOfSquares);
 
                                 Gv.BlackKingCurrentlyInCM[Gv.currentPly] = true;                      // Boolean for Tallying Final Sequences
                                 goto Label11;
@@ -673,7 +673,7 @@ GeneralBlackLegalCheck:                                   //   Label Added to sk
                 Gv.currentBoard[Gv.currentPly, i] = Gv.TestBoard[i];
                 i += 1;
             }
-            while (i < 80);
+            while (i < Constants.MaxNumOfSquares);
 
 
             MyFunctions.WhitePawnIncrementSet();
@@ -700,7 +700,7 @@ Label14:
             Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];            // redo Test board with back loop for Possible solution without Brasarel Magic in Engine
             i += 1;
         }
-        while (i < 80);
+        while (i < Constants.MaxNumOfSquares);
 
         MyFunctions.WhitePawnIncrementSet();
 

@@ -50,7 +50,7 @@ public class MiroMex_NoSolutionEngine
 
         // Move CurrentPieceBoard to currentboard[0,]- initial setup of pieces on the Board.
         int i = 0;
-        for (i = 0; i < 80; i++)
+        for (i = 0; i < Constants.MaxNumOfSquares; i++)
         {
             Gv.currentBoard[0, i] = Gv.TestBoard[i]; // move the setup of the initial pieces on the Board      
         }
@@ -192,7 +192,7 @@ public class MiroMex_NoSolutionEngine
                     }
 
                     // Finish he testBoard with the latest oldest ply.
-                    for (i = 0; i < 80; i++)
+                    for (i = 0; i < Constants.MaxNumOfSquares; i++)
                     {
                         // Reloaded for every candidate, so each one starts from the position saved
                         // at this ply and not from the previous candidate's move.
@@ -247,7 +247,7 @@ public class MiroMex_NoSolutionEngine
 
                     // Copied after the ply advance, so the new black ply starts from the position
                     // after white's move.
-                    for (i = 0; i < 80; i++)
+                    for (i = 0; i < Constants.MaxNumOfSquares; i++)
                     {
                         Gv.currentBoard[Gv.currentPly, i] = Gv.TestBoard[i]; // Save last Gv.TestBoard at the new currentPly
                     }
@@ -268,7 +268,7 @@ public class MiroMex_NoSolutionEngine
                     Gv.currentPly -= 2;
                     Gv.currentColor = 1;    // Black ct = col 2.  (white = col 1)
 
-                    for (i = 0; i < 80; i++)
+                    for (i = 0; i < Constants.MaxNumOfSquares; i++)
                     {
                         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                     }
@@ -428,7 +428,7 @@ public class MiroMex_NoSolutionEngine
                     }
 
                     // Finish the testBoard with teh latest last ply.
-                    for (i = 0; i < 80; i++)
+                    for (i = 0; i < Constants.MaxNumOfSquares; i++)
                     {
                         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                     }
@@ -467,7 +467,7 @@ public class MiroMex_NoSolutionEngine
                             Gv.currentPly -= 2;
                             Gv.currentColor = 1;    // Black ct = col 2.  (white = col 1)
 
-                            for (i = 0; i < 80; i++)
+                            for (i = 0; i < Constants.MaxNumOfSquares; i++)
                             {
                                 Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                             }
@@ -497,7 +497,7 @@ public class MiroMex_NoSolutionEngine
                                 Gv.currentPly -= 2;
                                 Gv.currentColor = 1;    // Black ct = col 2.  (white = col 1)
 
-                                for (i = 0; i < 80; i++)
+                                for (i = 0; i < Constants.MaxNumOfSquares; i++)
                                 {
                                     Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                                 }
@@ -511,7 +511,7 @@ public class MiroMex_NoSolutionEngine
                                 Gv.currentPly -= 2;
                                 Gv.currentColor = 1;    // Black ct = col 2.  (white = col 1)
 
-                                for (i = 0; i < 80; i++)
+                                for (i = 0; i < Constants.MaxNumOfSquares; i++)
                                 {
                                     Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                                 }
@@ -526,7 +526,7 @@ public class MiroMex_NoSolutionEngine
                                 Gv.currentPly -= 2;
                                 Gv.currentColor = 1;    // Black ct = col 2.  (white = col 1)
 
-                                for (i = 0; i < 80; i++)
+                                for (i = 0; i < Constants.MaxNumOfSquares; i++)
                                 {
                                     Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                                 }
@@ -593,7 +593,7 @@ public class MiroMex_NoSolutionEngine
                     {
                         Gv.currentPly = Gv.currentPly + 1;  // go back to the white pices counsting loop "Current Count +1".
 
-                        for (i = 0; i < 80; i++)
+                        for (i = 0; i < Constants.MaxNumOfSquares; i++)
                         {
                             Gv.currentBoard[Gv.currentPly, i] = Gv.TestBoard[i]; // Save last Gv.TestBoard at the new currentPly
                         }
@@ -612,7 +612,7 @@ public class MiroMex_NoSolutionEngine
                 case Trap.Edge3:
                     Gv.currentPly = Gv.currentPly - 1;
                     Gv.currentColor = 0;    // black no longer moving - white's turn again.
-                    for (i = 0; i < 80; i++)
+                    for (i = 0; i < Constants.MaxNumOfSquares; i++)
                     {
                         Gv.TestBoard[i] = Gv.currentBoard[Gv.currentPly, i];
                     }

@@ -27,7 +27,7 @@ namespace MiroMex
         /// Shared scratch board of 80 bytes; because it and all fields are static, concurrent calls
         /// would overwrite each other's state.
         /// </summary>
-        public static byte []tempBoard =new byte[80];
+        public static byte []tempBoard =new byte[Constants.MaxNumOfSquares];
         /// <summary>
         /// Moves the byte at CPcurLoc to CPnewLoc on a copy, rebuilds piece and king locations for
         /// Ply from that copy, then tests every white piece against the black king. Returns true at
@@ -42,7 +42,7 @@ namespace MiroMex
                 // below describe the copy, not the caller's board.
                 tempBoard[Loop] = tBoard[Loop];
                 Loop++;
-            } while (Loop < 80);
+            } while (Loop < Constants.MaxNumOfSquares);
 
             SquareBits = tempBoard[CPcurLoc];
             // Whatever stood on CPnewLoc is overwritten, so a captured piece drops out of the

@@ -58,7 +58,7 @@ namespace MiroMex
                     Gv.currentBoard[Gv.currentPly, Loop] = Gv.primaryBoard[Loop];
                     Gv.TestBoard[Loop] = Gv.primaryBoard[Loop];
                     Loop++;
-                } while (Loop < 80);
+                } while (Loop < Constants.MaxNumOfSquares);
 
                 // Increment sets are built after the board copy, and the combined sets before the
                 // white pawn set.
