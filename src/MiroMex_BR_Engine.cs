@@ -17,8 +17,6 @@ public static void MiroMexBREngine()
 
     int i;
 
-    var tb = new byte[Constants.MaxNumOfSquares];
-
     Gv.currentPly = 0;
     Gv.currentColor = 0;
 

@@ -22,8 +22,6 @@ public static void BrasarelEngine()
     // below writes into row currentPly.
     Gv.currentPly = 0;
     Gv.currentColor = 0;
-    // tb is allocated here but never read in this method.
-    var tb = new byte[Constants.MaxNumOfSquares];
 
 
     // MateInX typed by user in Textbox

@@ -5,7 +5,7 @@ namespace MiroMex
     /// (n = 8*(rank-1) + file); the engine board has 80 squares (idx = 10*(rank-1) + file-1, files
     /// 8 and 9 are padding).
     /// </summary>
-    public static partial class MyFunctions
+    public static class MyFunctions
     {
         /// <summary>
         /// Thrown when a walk along the engine board leaves the squares 0..77.
