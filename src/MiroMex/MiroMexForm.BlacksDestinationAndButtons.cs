@@ -408,8 +408,7 @@ namespace MiroMex
                if (Gv.MateInX < Gv.OriginalMateInX)
                {
                  AlertMsg.Visible = true;
-                 string smx = Gv.MateInX.ToString();
-                 AlertMsg.Text = "  Alert: Key Move resulted in White mates in " + smx;                   
+                 AlertMsg.Text = "  Alert: Key Move resulted in White mates in " + Gv.MateInX;                   
                  LeftArrow.Text = "ᐊ";
                  LeftArrow.Visible = true;
                }
